@@ -1,0 +1,37 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class BjumpSpeed : MonoBehaviour {
+	public  GameObject partc;
+	public  GameObject drawLine1;
+	public  GameObject drawLine2;
+	public  Rigidbody bajai;
+	
+	public  void  Main (){}
+	
+	public  void  OnTriggerEnter ( Collider collision   ){
+	if (collision.gameObject.tag == "myBajaiTag"){
+	Transform BodyarahBajai = GameObject.Find("BodyArahBajai").transform;
+						Vector3 target = new Vector3(BodyarahBajai.position.x, BodyarahBajai.position.y, BodyarahBajai.position.z);
+
+	// Velocity is replaced, not added to, so the vehicle leaves the ramp at 45 units along
+	// BodyArahBajai's forward axis whatever its speed was.
+	bajai.velocity = BodyarahBajai.TransformDirection(Vector3.forward * 45);
+	drawLine1.SetActive(true);
+	drawLine2.SetActive(true);
+	GameObject parx =  (GameObject)Instantiate (partc, transform.position, transform.rotation);
+	partc.particleEmitter.emit = true;
+	Destroy(parx, 2);
+	// Trail lines stay visible for five seconds after the boost, then are hidden again.
+	StartCoroutine(stopLine());
+	}
+		
+	
+	}
+	
+	public  IEnumerator  stopLine (){
+	yield return new WaitForSeconds (5);
+	drawLine1.SetActive(false);
+	drawLine2.SetActive(false);
+	}
+}
