@@ -1,0 +1,193 @@
+// The scene layouts, written once here for the example and the tests: which scripts and named
+// objects each scene holds, as the editor would lay them out. Scenes themselves are not written.
+using UnityEngine;
+
+public static class Scenes
+{
+    public const float Step = 0.02f;
+
+    public static void Run(float seconds) { Engine.Run(seconds, Step); }
+
+    /// <summary>A touch at the button's place on screen, Began one frame and Ended the next.</summary>
+    public static void Tap(GUITexture button)
+    {
+        Vector3 p = button.transform.position;
+        Rect r = button.pixelInset;
+        Vector2 at = new Vector2(p.x * Screen.width + r.x + r.width / 2, p.y * Screen.height + r.y + r.height / 2);
+        Input.touches = new[] { new Touch(TouchPhase.Began, at) };
+        Engine.Frame(Step);
+        Input.touches = new[] { new Touch(TouchPhase.Ended, at) };
+        Engine.Frame(Step);
+        Input.touches = null;
+    }
+
+    /// <summary>A GUITexture standing at the screen's centre, as the editor places a new one.</summary>
+    public static GUITexture Button(string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.position = new Vector3(0.5f, 0.5f, 0);
+        return go.AddComponent<GUITexture>();
+    }
+
+    /// <summary>Gives a button that the scripts never move a place and size of its own.</summary>
+    static void Place(GUITexture button, float x, float y)
+    {
+        button.transform.position = new Vector3(x, y, 0);
+        button.pixelInset = new Rect(-50, -50, 100, 100);
+    }
+
+    /// <summary>The share icons are moved by the scripts; their size is the editor's.</summary>
+    static void ShareIcons(params GUITexture[] icons)
+    {
+        foreach (GUITexture icon in icons) icon.pixelInset = new Rect(-40, -40, 80, 80);
+    }
+
+    static T Script<T>(string name) where T : MonoBehaviour
+    {
+        T script = new GameObject(name).AddComponent<T>();
+        Engine.Blank(script);
+        return script;
+    }
+
+    static readonly string[] garageNames = {
+        "M1_pimp", "M2_extra", "M3_option", "Mback", "buy_magnet", "M1_pimp_colvinyl",
+        "corange", "cpink", "cbluesk", "cblue", "cgreen", "cyellow", "cungu", "ccoco", "cblack",
+        "cpastel", "cdusk", "cwhite", "cabu", "cdop", "cdblu",
+        "vinyl_tmb1", "vinyl_tmb2", "vinyl_tmb3", "vinyl_tmb4", "vinyl_tmb7", "vinyl_tmb8", "vinyl_tmb9",
+        "vinyl_tmb11", "vinyl_tmb12", "vinyl_tmb13", "vinyl_tmb14", "vinyl_tmb15", "vinyl_tmb16", "vinyl_tmb17",
+        "W_gun1_hit", "W_gun2_hit", "W_gun3_hit", "tire_buy1", "brk_buy1", "eng_buy1", "bt_buy", "M1_Go_nor" };
+
+    /// <summary>mmenu1: the garage, with the vehicle's rigidbody and the coin packs' billing on
+    /// the coin popup's buy buttons.</summary>
+    public static GameScriptMM1 Garage()
+    {
+        foreach (string name in garageNames) Button(name);
+        GameObject vehicle = new GameObject("BajaiFINAL01_pref");
+        GameScriptMM1 menu = new GameObject("GameScriptMM1").AddComponent<GameScriptMM1>();
+        menu.myBajai = vehicle.AddComponent<Rigidbody>();
+        Engine.Blank(menu);
+        Place(menu.moreCoins, 0.92f, 0.82f);
+        Place(menu.btshare, 0.92f, 0.66f);
+        Place(menu.btAchieve, 0.92f, 0.5f);
+        ShareIcons(menu.ico_go, menu.ico_fb, menu.ico_tw, menu.ico_in);
+        BajaiBilling billing = new GameObject("BajaiBilling").AddComponent<BajaiBilling>();
+        billing.bt_bycoin = menu.buycoin1000;
+        billing.bt_bycoin5rb = menu.buycoin2500;
+        billing.bt_bycoin10rb = menu.buycoin10rb;
+        return menu;
+    }
+
+    /// <summary>mmenu2: the level select.</summary>
+    public static GameScriptMM2 LevelSelect()
+    {
+        Button("Mback");
+        GameScriptMM2 menu = Script<GameScriptMM2>("GameScriptMM2");
+        Place(menu.moreCoins, 0.92f, 0.82f);
+        Place(menu.btshare, 0.92f, 0.66f);
+        Place(menu.btAR, 0.92f, 0.5f);
+        Place(menu.mngetcoin, 0.2f, 0.6f);
+        Place(menu.mnparking, 0.4f, 0.6f);
+        Place(menu.mnskijum, 0.6f, 0.6f);
+        Place(menu.mnbjjump, 0.3f, 0.35f);
+        Place(menu.mntmrace, 0.5f, 0.35f);
+        Place(menu.mnstg1, 0.2f, 0.12f);
+        Place(menu.mnstg2, 0.35f, 0.12f);
+        Place(menu.mnstg3, 0.5f, 0.12f);
+        Place(menu.WthDay, 0.7f, 0.12f);
+        Place(menu.WthNight, 0.8f, 0.12f);
+        ShareIcons(menu.ico_go, menu.ico_fb, menu.ico_tw, menu.ico_in);
+        return menu;
+    }
+
+    /// <summary>mmenu3achiv: the achievements screen.</summary>
+    public static GameScriptMM3achiv Achievements()
+    {
+        Button("Mback");
+        GameScriptMM3achiv menu = Script<GameScriptMM3achiv>("GameScriptMM3achiv");
+        Place(menu.moreCoins, 0.92f, 0.82f);
+        Place(menu.btshare, 0.92f, 0.66f);
+        Place(menu.btlogin, 0.3f, 0.5f);
+        Place(menu.btachiv, 0.5f, 0.5f);
+        Place(menu.btlead, 0.7f, 0.5f);
+        ShareIcons(menu.ico_go, menu.ico_fb, menu.ico_tw, menu.ico_in);
+        return menu;
+    }
+
+    /// <summary>scLoading: the loading screen, whose objects are tagged loadObj.</summary>
+    public static loadingMenu Loading()
+    {
+        new GameObject("loadingScreen").tag = "loadObj";
+        return new GameObject("loadingMenu").AddComponent<loadingMenu>();
+    }
+
+    /// <summary>scLoadingAR: the AR screen.</summary>
+    public static loadingAR ArScreen()
+    {
+        Button("Mback");
+        Button("AR_Marking_fin01");
+        loadingAR screen = Script<loadingAR>("loadingAR");
+        Place(screen.btback, 0.1f, 0.1f);
+        Place(screen.btMarkerLink, 0.5f, 0.5f);
+        Place(screen.btGoAR, 0.9f, 0.1f);
+        return screen;
+    }
+
+    /// <summary>The vehicle of every level: its body (BajaiFINAL01_pref, tagged myBajaiTag), the
+    /// objects the scripts find by name (BodyArahBajai, BodyCollider) and a front and a back wheel.</summary>
+    public static GameObject Vehicle()
+    {
+        GameObject vehicle = new GameObject("BajaiFINAL01_pref");
+        vehicle.tag = "myBajaiTag";
+        vehicle.AddComponent<Collider>();
+        vehicle.AddComponent<Rigidbody>();
+        vehicle.AddComponent<BensinBajai>();
+        new GameObject("BodyArahBajai");
+        GameObject body = new GameObject("BodyCollider");
+        body.tag = "BodyCollider";
+        body.AddComponent<Collider>();
+        GameObject front = new GameObject("banDpan");
+        front.tag = "banDpanTag";
+        front.AddComponent<Collider>();
+        GameObject back = new GameObject("banBlk");
+        back.tag = "banBlkTag";
+        back.AddComponent<Collider>();
+        return vehicle;
+    }
+
+    /// <summary>What every level holds: the vehicle, the coin and checkpoint counter with its labels
+    /// and signs, and the reward hint.</summary>
+    public static GameObject Level()
+    {
+        GameObject vehicle = Vehicle();
+        Script<CoinCount>("CoinCount");
+        Script<rewardInfo>("rewardInfo");
+        return vehicle;
+    }
+
+    /// <summary>sc1GetCoin and the other coin levels: coins tagged coinTag with coin_pop.</summary>
+    public static coin_pop[] CoinLevel(int coins)
+    {
+        GameObject vehicle = Level();
+        coin_pop[] pops = new coin_pop[coins];
+        for (int i = 0; i < coins; i++)
+        {
+            GameObject coin = new GameObject("coin" + (i + 1));
+            coin.tag = "coinTag";
+            coin.transform.position = vehicle.transform.position + new Vector3(0, 0, 3 * (i + 1));
+            coin.AddComponent<Collider>();
+            coin.AddComponent<Rigidbody>();
+            coin.AddComponent<coin_rotate>();
+            pops[i] = coin.AddComponent<coin_pop>();
+            pops[i].radius = 5;
+            pops[i].force = 100;
+            Engine.Blank(pops[i]);
+        }
+        return pops;
+    }
+
+    /// <summary>The physics' part: the other object enters this one's trigger.</summary>
+    public static void Enter(Component trigger, GameObject other)
+    {
+        trigger.gameObject.SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The scripts and the engine share static state: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from an empty scene, empty PlayerPrefs, the scripts' statics as they
+/// start, billing online and unpaid.</summary>
+public abstract class GameTest : IDisposable
+{
+    protected GameTest()
+    {
+        Engine.Clear();
+        PlayerPrefs.DeleteAll();
+        foreach (Type t in typeof(InitialScript).Assembly.GetTypes())
+            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        Application.loadedLevelName = null;
+        Engine.openedURL = null;
+        Engine.quit = false;
+        StoreBilling.TestSetOnline(true);
+        StoreBilling.TestAnswerPaid(false);
+    }
+
+    public void Dispose()
+    {
+        Engine.Clear();
+        StoreBilling.TestSetOnline(true);
+        StoreBilling.TestAnswerPaid(false);
+    }
+
+    /// <summary>What the scripts write on the console while the action runs.</summary>
+    protected static string Console(Action action)
+    {
+        TextWriter old = System.Console.Out;
+        StringWriter output = new StringWriter();
+        System.Console.SetOut(output);
+        try { action(); }
+        finally { System.Console.SetOut(old); }
+        return output.ToString();
+    }
+}
