@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +13,15 @@ using Xunit;
 /// start, billing online and unpaid.</summary>
 public abstract class GameTest : IDisposable
 {
+    static readonly Dictionary<FieldInfo, object> statics = typeof(InitialScript).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+
     protected GameTest()
     {
         Engine.Clear();
         PlayerPrefs.DeleteAll();
-        foreach (Type t in typeof(InitialScript).Assembly.GetTypes())
-            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        foreach (KeyValuePair<FieldInfo, object> start in statics) start.Key.SetValue(null, start.Value);
         Application.loadedLevelName = null;
         Engine.openedURL = null;
         Engine.quit = false;

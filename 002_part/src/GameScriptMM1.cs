@@ -1385,8 +1385,9 @@ public class GameScriptMM1 : MonoBehaviour
             {
                 this.sounBut.audio.Play();
                 this.optcancl.texture = this.optcancl_hit;
-                // Cancel leaves the _tmp values as edited. cek_option_txtr keeps showing them
-                // until OK or a scene reload resets them.
+                // Cancel drops the edits: the _tmp values go back to the committed ones.
+                this.ststeer_tmp = this.ststeer;
+                this.stmute_tmp = this.stmute;
                 this.stOpt = false;
                 this.stMenu3 = true;
             }
@@ -2542,7 +2543,7 @@ public class GameScriptMM1 : MonoBehaviour
             this.engin_buy.pixelInset =
                 new Rect(this.enginXpos, Screen.height / 2 / (0 - 2.6f), 256, 128);
             this.magnetYpos =
-                Mathf.Lerp(this.bckYpos, Screen.height / 2 / (0 - 1.15f), Time.deltaTime * 1);
+                Mathf.Lerp(this.magnetYpos, Screen.height / 2 / (0 - 1.15f), Time.deltaTime * 1);
             this.btMagnet.pixelInset =
                 new Rect(Screen.width / 2 / (0 - 1.6f), this.magnetYpos, 145, 145);
         }
@@ -2569,7 +2570,7 @@ public class GameScriptMM1 : MonoBehaviour
                     new Rect(this.brekXpos, Screen.height / 2 / 26.5f, 256, 128);
                 this.enginXpos = Mathf.Lerp(this.enginXpos, 1600, Time.deltaTime * 1);
                 this.engin_buy.pixelInset =
-                    new Rect(this.enginXpos, Screen.height / 2 / (0 - 1.83f), 256, 128);
+                    new Rect(this.enginXpos, Screen.height / 2 / (0 - 2.6f), 256, 128);
                 this.magnetYpos = Mathf.Lerp(this.magnetYpos, -1000, Time.deltaTime * 1);
                 this.btMagnet.pixelInset =
                     new Rect(Screen.width / 2 / (0 - 1.6f), this.magnetYpos, 145, 145);
@@ -2615,7 +2616,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.btbuycolXpos =
                     Mathf.Lerp(this.btbuycolXpos, 1600, Time.deltaTime * 0.5f);
                 this.bt_buycol.pixelInset =
-                    new Rect(this.btbuycolXpos, Screen.height / 2 / (0 - 1.86f), 338.4f, 81.01f);
+                    new Rect(this.btbuycolXpos, Screen.height / 2 / (0 - 1.25f), 338.4f, 81.01f);
             }
         }
     }
