@@ -522,6 +522,7 @@ public class GameScriptMM2 : MonoBehaviour
             {
                 sounBut.audio.Play();
                 btAR.texture = btAR_hit;
+                Application.LoadLevel("scLoadingAR");
             }
             else if (touches[num].phase == TouchPhase.Ended && btAR != null)
             {
