@@ -170,16 +170,14 @@ namespace UnityEngine
             {
                 doomed.Remove(d);
                 MarkDestroyed(d.Key);
-                GameObject go = d.Key as GameObject;
-                if (go != null) objects.Remove(go);
+                if (d.Key is GameObject) objects.Remove((GameObject)d.Key);
             }
         }
 
         static void MarkDestroyed(Object obj)
         {
             obj.destroyed = true;
-            GameObject go = obj as GameObject;
-            if (go != null) foreach (Component c in go.components) c.destroyed = true;
+            if (obj is GameObject) foreach (Component c in ((GameObject)obj).components) c.destroyed = true;
         }
 
         /// <summary>Gives every serialized reference field of the component that is still null a

@@ -32,9 +32,9 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             Component component = original as Component;
-            GameObject source = component != null ? component.gameObject : (GameObject)original;
+            GameObject source = original is Component ? component.gameObject : (GameObject)original;
             GameObject clone = source.Clone(position, rotation);
-            return component != null ? clone.GetComponent(component.GetType()) : clone;
+            return original is Component ? clone.GetComponent(component.GetType()) : clone;
         }
 
         public static void Destroy(Object obj) { Destroy(obj, 0); }
