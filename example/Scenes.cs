@@ -155,13 +155,72 @@ public static class Scenes
     }
 
     /// <summary>What every level holds: the vehicle, the coin and checkpoint counter with its labels
-    /// and signs, and the reward hint.</summary>
+    /// and signs, the reward hint and the reposition trigger with its warning.</summary>
     public static GameObject Level()
     {
         GameObject vehicle = Vehicle();
         Script<CoinCount>("CoinCount");
         Script<rewardInfo>("rewardInfo");
+        Trigger<repositionWarn>("repositionWarn");
         return vehicle;
+    }
+
+    static T Trigger<T>(string name) where T : MonoBehaviour
+    {
+        T script = Script<T>(name);
+        script.gameObject.AddComponent<Collider>();
+        return script;
+    }
+
+    /// <summary>The delivery levels: gas cans tagged pickupGasTag, the ground, four checkpoints in
+    /// order and their signs.</summary>
+    public static DeliveryGasDestroy[] DeliveryLevel(int gasCans)
+    {
+        Level();
+        new GameObject("streetMain1").AddComponent<Collider>();
+        DeliveryGasDestroy[] cans = new DeliveryGasDestroy[gasCans];
+        for (int i = 0; i < gasCans; i++)
+        {
+            cans[i] = Trigger<DeliveryGasDestroy>("gas" + (i + 1));
+            cans[i].tag = "pickupGasTag";
+            cans[i].gameObject.AddComponent<Rigidbody>();
+        }
+        Trigger<CekPoin1>("CekPoin1");
+        Trigger<CekPoin2>("CekPoin2");
+        Trigger<CekPoin3>("CekPoin3");
+        Trigger<CekPoin4>("CekPoin4");
+        Script<CekPoin_stat>("CekPoin_stat");
+        return cans;
+    }
+
+    /// <summary>The parking levels: seven bays with their lamps (the bays' own triggers are not in
+    /// this code).</summary>
+    public static parkBajai ParkingLevel()
+    {
+        Level();
+        return Script<parkBajai>("parkBajai");
+    }
+
+    /// <summary>The ski jump levels: the three pads, the jump line, the finish and the distance
+    /// readout with its signs.</summary>
+    public static skiJump SkiJumpLevel()
+    {
+        Rigidbody body = Level().rigidbody;
+        Trigger<skiJumpSpeed>("skiJumpSpeed").bajai = body;
+        Trigger<skiJumpSpeedRed>("skiJumpSpeedRed").bajai = body;
+        Trigger<skiJumpSpeedRedsingle>("skiJumpSpeedRedsingle").bajai = body;
+        Trigger<skiJumpObj1>("skiJumpObj1");
+        Trigger<skiJumpFinish>("skiJumpFinish");
+        return Script<skiJump>("skiJump");
+    }
+
+    /// <summary>The big jump levels: the ramp, three targets and the fail collider.</summary>
+    public static BjaiJump BigJumpLevel()
+    {
+        Trigger<BjumpSpeed>("BjumpSpeed").bajai = Level().rigidbody;
+        for (int i = 1; i <= 3; i++) Trigger<BjumpStat>("BjumpStat" + i);
+        Trigger<FailScr>("FailScr");
+        return Script<BjaiJump>("BjaiJump");
     }
 
     /// <summary>sc1GetCoin and the other coin levels: coins tagged coinTag with coin_pop.</summary>
@@ -189,5 +248,17 @@ public static class Scenes
     public static void Enter(Component trigger, GameObject other)
     {
         trigger.gameObject.SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
+    }
+
+    /// <summary>The physics' part: the other object leaves this one's trigger.</summary>
+    public static void Exit(Component trigger, GameObject other)
+    {
+        trigger.gameObject.SendMessage("OnTriggerExit", other.GetComponent<Collider>());
+    }
+
+    /// <summary>The physics' part: this object hits the other at a contact point.</summary>
+    public static void Hit(Component body, GameObject other, Vector3 point, Vector3 normal)
+    {
+        body.gameObject.SendMessage("OnCollisionEnter", new Collision(other, new ContactPoint(point, normal)));
     }
 }

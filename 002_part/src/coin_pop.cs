@@ -48,7 +48,7 @@ public class coin_pop : MonoBehaviour {
             // Falloff is 1 at the car and 0 at radius distance; e.g. radius 5 and distance 2 give
             // 0.6.
             float positionB = (radius - positionA.magnitude) / radius;
-            rigidbody.AddForce(-force * positionA * positionB);
+            rigidbody.AddForce(force * positionA * positionB);
         }
 		
     }
