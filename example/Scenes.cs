@@ -244,6 +244,107 @@ public static class Scenes
         return pops;
     }
 
+    /// <summary>A body the weapons aim at or hit: a collider box around its place and a rigidbody.</summary>
+    public static GameObject Body(string name, string tag, Vector3 at)
+    {
+        GameObject body = new GameObject(name);
+        body.tag = tag;
+        body.transform.position = at;
+        body.AddComponent<Collider>().bounds = new Bounds(at, new Vector3(1, 1, 1));
+        body.AddComponent<Rigidbody>();
+        return body;
+    }
+
+    /// <summary>The player's machine gun turret on the vehicle.</summary>
+    public static wpon1lookShoot PlayerTurret()
+    {
+        Vehicle();
+        return new GameObject("GunMachine").AddComponent<wpon1lookShoot>();
+    }
+
+    /// <summary>The player's homing rocket with its hit effect, facing along z.</summary>
+    public static rocketGoAway Rocket(Vector3 at, float fuseDelay)
+    {
+        GameObject rocket = Body("rocket", "rocketTag", at);
+        Engine.Blank(rocket.AddComponent<Gun3RocketHit>());
+        rocketGoAway homing = rocket.AddComponent<rocketGoAway>();
+        homing.fuseDelay = fuseDelay;
+        Engine.Blank(homing);
+        homing.rocketBody = null; // unset in the prefab: the rocket takes its own once the fuse is out
+        return homing;
+    }
+
+    /// <summary>The player's bullet with its hit effect.</summary>
+    public static Gun1BulletHit Bullet(Vector3 at)
+    {
+        Gun1BulletHit bullet = Body("bullet", "bulletTag", at).AddComponent<Gun1BulletHit>();
+        Engine.Blank(bullet);
+        return bullet;
+    }
+
+    /// <summary>A destructible: a box (Box_destroyz) or a chair (chair_destroy).</summary>
+    public static T Destructible<T>(string name, Vector3 at) where T : MonoBehaviour
+    {
+        T script = Body(name, "Untagged", at).AddComponent<T>();
+        Engine.Blank(script);
+        return script;
+    }
+
+    /// <summary>The enemy turret with its barrel, shell and fire points, and the vehicle it aims
+    /// at; its shell (kept out of the way) carries Gun1BulletHit_AI.</summary>
+    public static AIwpon1lookShoot EnemyTurret(Vector3 at)
+    {
+        Vehicle();
+        GameObject turret = new GameObject("AIwpon1");
+        turret.transform.position = at;
+        foreach (string point in new[] { "AIGun1barel1", "AIGun1slsong", "AIGun1Fire" })
+            new GameObject(point).transform.position = at;
+        GameObject shell = Body("AIbullet", "Untagged", new Vector3(0, -1000, 0));
+        Engine.Blank(shell.AddComponent<Gun1BulletHit_AI>());
+        AIwpon1lookShoot ai = turret.AddComponent<AIwpon1lookShoot>();
+        ai.gun1bulet = shell.rigidbody;
+        Engine.Blank(ai);
+        return ai;
+    }
+
+    /// <summary>The AI car (tagged AI) and the two kinds of brake zone on its road.</summary>
+    public static AICar_Script BrakeZones()
+    {
+        GameObject car = new GameObject("AICar");
+        car.tag = "AI";
+        car.AddComponent<Collider>();
+        Trigger<BrakeZone>("BrakeZone");
+        Trigger<BrakeZone2>("BrakeZone2");
+        return car.AddComponent<AICar_Script>();
+    }
+
+    /// <summary>The vehicle's body with its anti-roll bar, a left and a right wheel collider with
+    /// their wheel models, over the ground (Terrain1a, its top at y 0).</summary>
+    public static Antiroll_Bar2 Wheels(float leftHeight, float rightHeight)
+    {
+        GameObject ground = new GameObject("Terrain1a");
+        ground.AddComponent<Collider>().bounds = new Bounds(new Vector3(0, -0.5f, 0), new Vector3(100, 1, 100));
+        GameObject body = new GameObject("BajaiFINAL01_pref");
+        body.AddComponent<Rigidbody>();
+        Antiroll_Bar2 bar = body.AddComponent<Antiroll_Bar2>();
+        bar.WheelL = Wheel("WheelL", new Vector3(-1, leftHeight, 0));
+        bar.WheelR = Wheel("WheelR", new Vector3(1, rightHeight, 0));
+        return bar;
+    }
+
+    static WheelCollider Wheel(string name, Vector3 at)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.position = at;
+        WheelCollider wheel = go.AddComponent<WheelCollider>();
+        wheel.radius = 0.5f;
+        wheel.suspensionDistance = 0.3f;
+        WheelAlignment_Script_2 model = new GameObject(name + "Model").AddComponent<WheelAlignment_Script_2>();
+        model.CorrespondingCollider = wheel;
+        Engine.Blank(model);
+        return wheel;
+    }
+
     /// <summary>The physics' part: the other object enters this one's trigger.</summary>
     public static void Enter(Component trigger, GameObject other)
     {

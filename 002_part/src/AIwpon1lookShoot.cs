@@ -60,7 +60,7 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
         // The mode check keeps InvokeRepeating from being stacked once per frame while in range.
         if (mode != "attack")
         {
-            InvokeRepeating("AIshoot", 0.5f, 2.5f);
+            InvokeRepeating("enemyShoot", 0.5f, 2.5f);
             mode = "attack";
         }
     }
