@@ -11,12 +11,17 @@ public static class Scenes
     /// <summary>A touch at the button's place on screen, Began one frame and Ended the next.</summary>
     public static void Tap(GUITexture button)
     {
+        Touch(button, TouchPhase.Began);
+        Touch(button, TouchPhase.Ended);
+    }
+
+    /// <summary>One frame with a finger at the centre of the button's rectangle on screen.</summary>
+    public static void Touch(GUITexture button, TouchPhase phase)
+    {
         Vector3 p = button.transform.position;
         Rect r = button.pixelInset;
         Vector2 at = new Vector2(p.x * Screen.width + r.x + r.width / 2, p.y * Screen.height + r.y + r.height / 2);
-        Input.touches = new[] { new Touch(TouchPhase.Began, at) };
-        Engine.Frame(Step);
-        Input.touches = new[] { new Touch(TouchPhase.Ended, at) };
+        Input.touches = new[] { new Touch(phase, at) };
         Engine.Frame(Step);
         Input.touches = null;
     }

@@ -19,16 +19,6 @@ public class MenuTests : GameTest
         return menu;
     }
 
-    /// <summary>A finger put down on the button for one frame and not yet lifted.</summary>
-    static void Press(GUITexture button)
-    {
-        Vector3 p = button.transform.position;
-        Rect r = button.pixelInset;
-        Input.touches = new[] { new Touch(TouchPhase.Began, new Vector2(p.x * Screen.width + r.x + r.width / 2, p.y * Screen.height + r.y + r.height / 2)) };
-        Engine.Frame(Scenes.Step);
-        Input.touches = null;
-    }
-
     // Job 9
     [Fact]
     public void StageOneCoinModeSavesItsKeyAndLoadsTheLoadingScreen()
@@ -171,10 +161,9 @@ public class MenuTests : GameTest
         Assert.True(menu.sounBgr.audio.mute);
         foreach (GUITexture button in new[] { menu.btlogin, menu.btlead, menu.btachiv })
         {
-            Press(button);
+            Scenes.Touch(button, TouchPhase.Began);
             Assert.Equal(button.name + "_hit", button.texture.name);
-            Input.touches = new[] { new Touch(TouchPhase.Ended, new Vector2(0, 0)) };
-            Engine.Frame(Scenes.Step);
+            Scenes.Touch(button, TouchPhase.Ended);
             Assert.Equal(button.name + "_nor", button.texture.name);
         }
         Scenes.Tap(menu.moreCoins);
