@@ -54,8 +54,6 @@ namespace UnityEngine
         string objectTag = "Untagged";
         bool active = true;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
