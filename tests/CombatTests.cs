@@ -202,7 +202,7 @@ public class CombatTests : GameTest
         Assert.Equal(20f, car.EngineTorque);
         Scenes.Exit(trigger, car.gameObject);
         Assert.Equal(0f, car.BrakePower);
-        Assert.InRange(car.EngineTorque, 31.59f, 31.61f);
+        Assert.Equal(600f, car.EngineTorque);
     }
 
     // Job 25

@@ -25,8 +25,8 @@ public class BrakeZone2 : UnityEngine.MonoBehaviour
     public virtual void OnTriggerExit(Collider other)
     {
         AICar.GetComponent<AICar_Script>().BrakePower = 0;
-        // Lerp runs once here: at a 0.02 s step the torque becomes 20 + 580 × 0.02 = 31.6.
-        AICar.GetComponent<AICar_Script>().EngineTorque = Mathf.Lerp(enginePower, 600, Time.deltaTime);
+        // Full engine torque (600) comes back as the car leaves the zone.
+        AICar.GetComponent<AICar_Script>().EngineTorque = 600;
     }
 
     public virtual void Main()
