@@ -123,6 +123,21 @@ public class CombatTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("acv5"));
     }
 
+    [Fact]
+    public void RocketHitAndItsBlastInOneFramePayOnce()
+    {
+        MonoBehaviour[] targets = { Scenes.Destructible<Box_destroyz>("box", Vector3.zero), Scenes.Destructible<chair_destroy>("chair", new Vector3(0, 0, 50)) };
+        foreach (MonoBehaviour target in targets)
+        {
+            rocketGoAway rocket = Scenes.Rocket(target.transform.position, 0.5f);
+            Scenes.Hit(target, rocket.gameObject, target.transform.position, Vector3.up);
+            Scenes.Hit(rocket, target.gameObject, target.transform.position, Vector3.up);
+            Engine.Frame(Scenes.Step);
+            Assert.True(target == null);
+        }
+        Assert.Equal(10, InitialScript.mycoin);
+    }
+
     /// <summary>Hits, a frame apart, until the object is gone; then one hit more, which finds nothing.</summary>
     static int Smash(MonoBehaviour target, string projectile)
     {

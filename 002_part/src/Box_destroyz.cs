@@ -14,6 +14,8 @@ public class Box_destroyz : MonoBehaviour {
 /// Health starts at 30: bullets take 5 (six hits), lasers 15 (two hits), rockets 30 (one hit).
 /// </summary>
 public void  OnCollisionEnter ( Collision hit  ){
+	// A box already at zero waits only for its Destroy at the frame's end: no second reward.
+	if(healthBox <= 0) return;
 	
 	if(hit.gameObject.tag == "bulletTag"){
          	// Once health reaches zero or below, each branch spawns the explosion and pop effect,
@@ -76,6 +78,7 @@ public void  OnCollisionEnter ( Collision hit  ){
 /// direct rocket hit.
 /// </summary>
 public void  RocktDamageBox (){
+	if(healthBox <= 0) return;
         	healthBox = healthBox - 15;
                   	if(healthBox <= 0){
 					GameObject expp =  (GameObject)Instantiate(expodeBox, transform.position, transform.rotation);

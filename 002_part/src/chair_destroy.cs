@@ -13,6 +13,8 @@ public class chair_destroy : MonoBehaviour {
     public int healthChair = 15;
 
     public void OnCollisionEnter (Collision hit) {
+        // A chair already at zero waits only for its Destroy at the frame's end: no second reward.
+        if (healthChair <= 0) return;
         // Each projectile tag subtracts its own damage; the destruction and reward block is the
         // same in all four paths.
         if (hit.gameObject.tag == "bulletTag") {
@@ -74,6 +76,7 @@ public class chair_destroy : MonoBehaviour {
     /// paths.
     /// </summary>
     public void RocktDamageBox() {
+        if (healthChair <= 0) return;
         healthChair -= 10;
         if (healthChair <= 0) {
             GameObject explosionClone = (GameObject)Instantiate(expodeBox, transform.position, transform.rotation);
