@@ -20,7 +20,7 @@ public class BjumpSpeed : MonoBehaviour {
 	drawLine1.SetActive(true);
 	drawLine2.SetActive(true);
 	GameObject parx =  (GameObject)Instantiate (partc, transform.position, transform.rotation);
-	partc.particleEmitter.emit = true;
+	parx.particleEmitter.emit = true;
 	Destroy(parx, 2);
 	// Trail lines stay visible for five seconds after the boost, then are hidden again.
 	StartCoroutine(stopLine());

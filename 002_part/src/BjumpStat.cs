@@ -16,7 +16,7 @@ public class BjumpStat : MonoBehaviour {
 		lingMat.renderer.material = matGren;
 		
 			GameObject parx =  (GameObject)Instantiate (partc, transform.position, transform.rotation);
-			partc.particleEmitter.emit = true;
+			parx.particleEmitter.emit = true;
 			Destroy(parx, 2);
 		
 		// Feeds the shared "x/3" label in BjaiJump.

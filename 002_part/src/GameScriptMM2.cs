@@ -489,24 +489,24 @@ public class GameScriptMM2 : MonoBehaviour
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 1);
                 cekPialaTexture = true;
-                Instantiate(partclStg, partclPos.position, partclPos.rotation);
-                partclStg.particleEmitter.emit = true;
+                GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
+                partStg.particleEmitter.emit = true;
             }
             if (touches[num].phase == TouchPhase.Began && mnstg2.HitTest(touches[num].position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 2);
                 cekPialaTexture = true;
-                Instantiate(partclStg, partclPos.position, partclPos.rotation);
-                partclStg.particleEmitter.emit = true;
+                GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
+                partStg.particleEmitter.emit = true;
             }
             if (touches[num].phase == TouchPhase.Began && mnstg3.HitTest(touches[num].position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 3);
                 cekPialaTexture = true;
-                Instantiate(partclStg, partclPos.position, partclPos.rotation);
-                partclStg.particleEmitter.emit = true;
+                GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
+                partStg.particleEmitter.emit = true;
             }
             if (touches[num].phase == TouchPhase.Began && btshare.HitTest(touches[num].position))
             {

@@ -97,50 +97,50 @@ public class parkBajai : MonoBehaviour {
 				{
 					ParkLamp1.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang1.position, plang1.rotation); // partcPark is Master
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang1.position, plang1.rotation); // partcPark is Master
+					partPark.particleEmitter.emit = true;
 					stPark1ok = true;
 				} else if(stPark2 && !stPark2ok)
 				{
 					ParkLamp2.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang2.position, plang2.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang2.position, plang2.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark2ok = true;
 				} else if(stPark3 && !stPark3ok)
 				{
 					ParkLamp3.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang3.position, plang3.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang3.position, plang3.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark3ok = true;
 				} else if(stPark4 && !stPark4ok)
 				{
 					ParkLamp4.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang4.position, plang4.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang4.position, plang4.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark4ok = true;
 				} else if(stPark5 && !stPark5ok)
 				{
 					ParkLamp5.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang5.position, plang5.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang5.position, plang5.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark5ok = true;
 				} else if(stPark6 && !stPark6ok)
 				{
 					ParkLamp6.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang6.position, plang6.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang6.position, plang6.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark6ok = true;
 				} else if(stPark7 && !stPark7ok)
 				{
 					ParkLamp7.renderer.material = park_gren;
 					HitungPark++;
-					Instantiate(partcPark, plang7.position, plang7.rotation);
-					partcPark.particleEmitter.emit = true;
+					GameObject partPark = (GameObject)Instantiate(partcPark, plang7.position, plang7.rotation);
+					partPark.particleEmitter.emit = true;
 					stPark7ok = true;
 				}
 			}else if(CekBanDpan == 0 || CekBanKir == 0 || CekBanKan == 0) { 

@@ -21,7 +21,7 @@ public virtual void OnTriggerEnter(Collider collision){
  	drawLine1.SetActive(true);
  	drawLine2.SetActive(true);
 	GameObject partpush = (GameObject)Instantiate(partc, transform.position, transform.rotation);
-	partc.particleEmitter.emit = true;
+	partpush.particleEmitter.emit = true;
 	// The particle clone is removed after 2 s. The trail lines stay for 5 s.
 	Destroy( partpush, 2.0f );
 	StartCoroutine(stopLine());

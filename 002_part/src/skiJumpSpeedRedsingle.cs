@@ -20,7 +20,7 @@ public virtual void OnTriggerEnter(Collider collision){
  	drawLn1red.SetActive(true);
  	drawLn2red.SetActive(true);
 GameObject partpush = (GameObject)Instantiate(partc, transform.position, transform.rotation);
-	partc.particleEmitter.emit = true;
+	partpush.particleEmitter.emit = true;
 	// The particle clone is removed after 2 s. The red lines stay for 5 s.
 	Destroy( partpush, 2.0f );
 	StartCoroutine(stopLine());
