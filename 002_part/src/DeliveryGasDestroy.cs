@@ -2,10 +2,13 @@ using UnityEngine;
 [System.Serializable]
 public class DeliveryGasDestroy : MonoBehaviour {
 	public GameObject expodeGasPop;
+	bool lost;
 public void  Main (){}
 
 
 public void  OnCollisionEnter (Collision hit ){
+		// A can already lost waits only for its Destroy at the frame's end: it counts once.
+		if(lost) return;
 		
 		// Only collisions with the listed ground and scenery objects by name destroy the cargo.
 		// Renaming any of those scene objects would stop the loss from counting.
@@ -19,6 +22,7 @@ public void  OnCollisionEnter (Collision hit ){
 		hit.gameObject.name == "st3_pombensin_rev" ||   hit.gameObject.name == "st3_streetstg3" ){
 		 // Lowers the remaining gas count shown in the CoinCount label.
 		 CoinCount.AngkaAwal--;
+		 lost = true;
 		
 		GameObject expp =  (GameObject)Instantiate(expodeGasPop, transform.position, transform.rotation);
 		expp.GetComponent("Detonator");

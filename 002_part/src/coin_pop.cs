@@ -8,6 +8,7 @@ public class coin_pop : MonoBehaviour {
     public GameObject partcPopScoreBig; //ekstra pop
 
     public bool inside;
+    bool popping;
     public Transform magnet;
     public float radius;
     public float force;
@@ -26,9 +27,10 @@ public class coin_pop : MonoBehaviour {
    public void OnTriggerEnter(Collider other) {
         if(other.gameObject.tag == "myBajaiTag") {
             inside = true;
-            // The pop always follows the first entry; leaving the trigger during the delay does
+            // The pop follows the first entry only; leaving the trigger during the delay does
             // not stop it.
-            StartCoroutine(popCoin());
+            if(!popping) StartCoroutine(popCoin());
+            popping = true;
         }
     }
 
