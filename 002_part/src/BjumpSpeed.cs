@@ -22,7 +22,8 @@ public class BjumpSpeed : MonoBehaviour {
 	GameObject parx =  (GameObject)Instantiate (partc, transform.position, transform.rotation);
 	parx.particleEmitter.emit = true;
 	Destroy(parx, 2);
-	// Trail lines stay visible for five seconds after the boost, then are hidden again.
+	// Trail lines stay visible for five seconds after the latest boost, then are hidden again.
+	StopAllCoroutines();
 	StartCoroutine(stopLine());
 	}
 		

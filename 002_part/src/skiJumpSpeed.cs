@@ -24,6 +24,7 @@ public virtual void OnTriggerEnter(Collider collision){
 	partpush.particleEmitter.emit = true;
 	// The particle clone is removed after 2 s. The trail lines stay for 5 s.
 	Destroy( partpush, 2.0f );
+	StopAllCoroutines();
 	StartCoroutine(stopLine());
  }
 

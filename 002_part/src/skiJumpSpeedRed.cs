@@ -23,6 +23,7 @@ public virtual void OnTriggerEnter(Collider collision){
 	partpush.particleEmitter.emit = true;
 	// The particle clone is removed after 2 s. The red lines stay for 7 s.
 	Destroy( partpush, 2.0f );
+	StopAllCoroutines();
 	StartCoroutine(stopLine());
 
  }

@@ -23,6 +23,7 @@ GameObject partpush = (GameObject)Instantiate(partc, transform.position, transfo
 	partpush.particleEmitter.emit = true;
 	// The particle clone is removed after 2 s. The red lines stay for 5 s.
 	Destroy( partpush, 2.0f );
+	StopAllCoroutines();
 	StartCoroutine(stopLine());
 
  }

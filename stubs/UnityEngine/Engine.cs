@@ -110,6 +110,8 @@ namespace UnityEngine
             return r.handle;
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) { routines.RemoveAll(r => r.owner == (object)owner); }
+
         static void Step(Routine r)
         {
             if (!r.body.MoveNext()) { r.handle.done = true; return; }
