@@ -674,8 +674,7 @@ public class GameScriptMM1 : MonoBehaviour
         this.cek_magnet_txtr();
         this.StartCoroutine_Auto(this.go_txtr());
         this.mvbtbuy();
-        // blinkGunDMY also adds deltaTime to the same timer used by blink. The shared timer
-        // therefore advances by two frame times per frame.
+        // blinkGunDMY reads the timer that blink advanced this frame.
         this.blinkGunDMY();
         this.freeamocek();
         // Each handler tests Began for a hit and Ended for a release. The release resets the
@@ -4254,7 +4253,6 @@ public class GameScriptMM1 : MonoBehaviour
     /// </summary>
     public virtual void blinkGunDMY()
     {
-        this.timer += Time.deltaTime;
         if (this.stExtra && this.wpon1 == 0 && this.stGunDMY == 1)
         {
             this.GunDudukanDMY.SetActive(true);
