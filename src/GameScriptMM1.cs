@@ -679,9 +679,9 @@ public class GameScriptMM1 : MonoBehaviour
         this.freeamocek();
         // Each handler tests Began for a hit and Ended for a release. The release resets the
         // button's texture for any lifted finger, not only one that started on that button.
-        foreach (Touch ua in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
-            if (ua.phase == TouchPhase.Began && this.btpimp.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btpimp.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btpimp.texture = this.btpimp_hit;
@@ -694,7 +694,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btpimp != null)
                 {
@@ -702,7 +702,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btxtra.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btxtra.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btxtra.texture = this.btxtra_hit;
@@ -713,7 +713,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btxtra != null)
                 {
@@ -721,7 +721,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btopt.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btopt.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btopt.texture = this.btopt_hit;
@@ -732,7 +732,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btopt != null)
                 {
@@ -740,7 +740,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btabu.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btabu.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btabu.texture = this.btabu_hit;
@@ -755,7 +755,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 13;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btabu != null)
                 {
@@ -763,7 +763,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btorange.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btorange.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btorange.texture = this.btorange_hit;
@@ -773,7 +773,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 1;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btorange != null)
                 {
@@ -781,7 +781,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btpink.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btpink.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btpink.texture = this.btpink_hit;
@@ -791,7 +791,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 2;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btpink != null)
                 {
@@ -799,7 +799,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btbluesk.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btbluesk.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btbluesk.texture = this.btbluesk_hit;
@@ -809,7 +809,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 3;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btbluesk != null)
                 {
@@ -817,7 +817,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btpastel.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btpastel.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btpastel.texture = this.btpastel_hit;
@@ -827,7 +827,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 10;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btpastel != null)
                 {
@@ -835,7 +835,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btdop.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btdop.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btdop.texture = this.btdop_hit;
@@ -845,7 +845,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 14;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btdop != null)
                 {
@@ -853,7 +853,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btblue.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btblue.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btblue.texture = this.btblue_hit;
@@ -863,7 +863,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 4;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btblue != null)
                 {
@@ -871,7 +871,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btgreen.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btgreen.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btgreen.texture = this.btgreen_hit;
@@ -881,7 +881,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 5;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btgreen != null)
                 {
@@ -889,7 +889,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btyellow.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btyellow.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btyellow.texture = this.btyellow_hit;
@@ -899,7 +899,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 6;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btyellow != null)
                 {
@@ -907,7 +907,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btdusk.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btdusk.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btdusk.texture = this.btdusk_hit;
@@ -917,7 +917,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 11;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btdusk != null)
                 {
@@ -925,7 +925,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btdblu.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btdblu.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btdblu.texture = this.btdblu_hit;
@@ -935,7 +935,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 15;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btdblu != null)
                 {
@@ -943,7 +943,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btungu.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btungu.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btungu.texture = this.btungu_hit;
@@ -953,7 +953,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 7;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btungu != null)
                 {
@@ -961,7 +961,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btcoco.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btcoco.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btcoco.texture = this.btcoco_hit;
@@ -971,7 +971,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 8;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btcoco != null)
                 {
@@ -979,7 +979,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btblack.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btblack.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btblack.texture = this.btblack_hit;
@@ -989,7 +989,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 9;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btblack != null)
                 {
@@ -997,7 +997,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btwhit.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btwhit.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btwhit.texture = this.btwhit_hit;
@@ -1007,7 +1007,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.scol_tmp = 12;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btwhit != null)
                 {
@@ -1015,7 +1015,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin1.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin1.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin1.texture = this.btvin1_hit;
@@ -1028,7 +1028,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 1;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin1 != null)
                 {
@@ -1036,7 +1036,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin2.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin2.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin2.texture = this.btvin2_hit;
@@ -1046,7 +1046,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 2;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin2 != null)
                 {
@@ -1054,7 +1054,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin3.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin3.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin3.texture = this.btvin3_hit;
@@ -1064,7 +1064,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 3;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin3 != null)
                 {
@@ -1072,7 +1072,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin4.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin4.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin4.texture = this.btvin4_hit;
@@ -1082,7 +1082,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 4;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin4 != null)
                 {
@@ -1090,7 +1090,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin7.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin7.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin7.texture = this.btvin7_hit;
@@ -1100,7 +1100,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 7;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin7 != null)
                 {
@@ -1108,7 +1108,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin8.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin8.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin8.texture = this.btvin8_hit;
@@ -1118,7 +1118,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 8;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin8 != null)
                 {
@@ -1126,7 +1126,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin9.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin9.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin9.texture = this.btvin9_hit;
@@ -1136,7 +1136,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 9;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin9 != null)
                 {
@@ -1144,7 +1144,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin11.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin11.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin11.texture = this.btvin11_hit;
@@ -1154,7 +1154,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 11;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin11 != null)
                 {
@@ -1162,7 +1162,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin12.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin12.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin12.texture = this.btvin12_hit;
@@ -1172,7 +1172,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 12;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin12 != null)
                 {
@@ -1180,7 +1180,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin13.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin13.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin13.texture = this.btvin13_hit;
@@ -1190,7 +1190,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 13;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin13 != null)
                 {
@@ -1198,7 +1198,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin14.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin14.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin14.texture = this.btvin14_hit;
@@ -1208,7 +1208,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 14;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin14 != null)
                 {
@@ -1216,7 +1216,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin15.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin15.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin15.texture = this.btvin15_hit;
@@ -1226,7 +1226,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 15;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin15 != null)
                 {
@@ -1234,7 +1234,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin16.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin16.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin16.texture = this.btvin16_hit;
@@ -1244,7 +1244,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 16;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin16 != null)
                 {
@@ -1252,7 +1252,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && btvin17.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && btvin17.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btvin17.texture = this.btvin17_hit;
@@ -1262,7 +1262,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.svinyl_tmp = 17;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btvin17 != null)
                 {
@@ -1270,7 +1270,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btquit.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btquit.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btquit.texture = this.btquit_hit;
@@ -1278,7 +1278,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stclose = 1;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btquit != null)
                 {
@@ -1286,7 +1286,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ttlcloseY.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ttlcloseY.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ttlcloseY.texture = this.ttlcloseY_hit;
@@ -1295,7 +1295,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.saveDataAkhir();
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ttlcloseY != null)
                 {
@@ -1303,14 +1303,14 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ttlcloseN.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ttlcloseN.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ttlcloseN.texture = this.ttlcloseN_hit;
                 this.stclose = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ttlcloseN != null)
                 {
@@ -1318,7 +1318,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.optsteer.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.optsteer.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 // Steering toggles between 1 and 2. Any other value is left unchanged, so the
@@ -1338,7 +1338,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.optmute.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.optmute.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 // Mute setting toggles between 1 (sound on, optmute_of art) and 2 (sound off,
@@ -1358,7 +1358,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.optok.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.optok.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.optok.texture = this.optok_hit;
@@ -1372,7 +1372,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stMenu3 = true;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.optok != null)
                 {
@@ -1380,7 +1380,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.optcancl.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.optcancl.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.optcancl.texture = this.optcancl_hit;
@@ -1391,7 +1391,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stMenu3 = true;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.optcancl != null)
                 {
@@ -1399,7 +1399,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btgo.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btgo.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btgo.texture = this.btgo_hit;
@@ -1407,7 +1407,7 @@ public class GameScriptMM1 : MonoBehaviour
                 Application.LoadLevel("mmenu2");
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btgo != null)
                 {
@@ -1415,14 +1415,14 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ttlnclose.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ttlnclose.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ttlnclose.texture = this.ttlnclose_hit;
                 this.stnocoin = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ttlnclose != null)
                 {
@@ -1430,7 +1430,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ttnocoinfb.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ttnocoinfb.HitTest(touch.position))
             {
                 this.sounButBuy.audio.Play();
                 // The 100-coin reward for this link is granted only while fblike is 0. The link
@@ -1444,7 +1444,7 @@ public class GameScriptMM1 : MonoBehaviour
                 Application.OpenURL("https://social.example/studio-page");
             }
 
-            if (ua.phase == TouchPhase.Began && this.ttnocoinrt.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ttnocoinrt.HitTest(touch.position))
             {
                 this.sounButBuy.audio.Play();
                 // The 150-coin reward is granted only while rategl is 0. The link still opens on
@@ -1458,14 +1458,14 @@ public class GameScriptMM1 : MonoBehaviour
                 Application.OpenURL("https://store.example/apps/developer?id=studio-dev&hl=en");
             }
 
-            if (ua.phase == TouchPhase.Began && this.moreCoins.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.moreCoins.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.moreCoins.texture = this.moreCoins_hit;
                 this.stnocoin = 1;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.moreCoins != null)
                 {
@@ -1473,14 +1473,14 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btshare.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btshare.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btshare.texture = this.btshare_hit;
                 this.stshare = 1;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btshare != null)
                 {
@@ -1488,7 +1488,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btAchieve.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btAchieve.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 // Coins are written to PlayerPrefs before the scene change so the achievements
@@ -1497,7 +1497,7 @@ public class GameScriptMM1 : MonoBehaviour
                 Application.LoadLevel("mmenu3achiv");
             }
 
-            if (ua.phase == TouchPhase.Began && this.ico_go.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ico_go.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ico_go.texture = this.ico_go_hit;
@@ -1506,7 +1506,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ico_go != null)
                 {
@@ -1514,7 +1514,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ico_fb.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ico_fb.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ico_fb.texture = this.ico_fb_hit;
@@ -1522,7 +1522,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ico_fb != null)
                 {
@@ -1530,7 +1530,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ico_tw.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ico_tw.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ico_tw.texture = this.ico_tw_hit;
@@ -1538,7 +1538,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ico_tw != null)
                 {
@@ -1546,7 +1546,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.ico_in.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.ico_in.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.ico_in.texture = this.ico_in_hit;
@@ -1554,7 +1554,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stshare = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.ico_in != null)
                 {
@@ -1562,7 +1562,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btwepon1.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btwepon1.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btwepon1.texture = this.dumwpn1_hit;
@@ -1583,7 +1583,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btwepon1 != null)
                 {
@@ -1591,7 +1591,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btwepon2.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btwepon2.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btwepon2.texture = this.dumwpn2_hit;
@@ -1610,7 +1610,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btwepon2 != null)
                 {
@@ -1618,7 +1618,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btwepon3.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btwepon3.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btwepon3.texture = this.dumwpn3_hit;
@@ -1637,7 +1637,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btwepon3 != null)
                 {
@@ -1645,7 +1645,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.tire_buy.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.tire_buy.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.tire_buy.texture = this.dumwtir_hit;
@@ -1692,7 +1692,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.tire_buy != null)
                 {
@@ -1700,7 +1700,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.brek_buy.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.brek_buy.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.brek_buy.texture = this.dumbrek_hit;
@@ -1745,7 +1745,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.brek_buy != null)
                 {
@@ -1753,7 +1753,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.engin_buy.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.engin_buy.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.engin_buy.texture = this.dumeng_hit;
@@ -1798,7 +1798,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.engin_buy != null)
                 {
@@ -1806,7 +1806,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btMagnet.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btMagnet.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btMagnet.texture = this.dumagnet_hit;
@@ -1818,7 +1818,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btMagnet != null)
                 {
@@ -1826,7 +1826,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.bt_buycol.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.bt_buycol.HitTest(touch.position))
             {
                 this.sounButBuy.audio.Play();
                 // A colour or vinyl change is applied only when the balance is at least 35.
@@ -1897,7 +1897,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.bt_buycol != null)
                 {
@@ -1913,7 +1913,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.bt_buy.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.bt_buy.HitTest(touch.position))
             {
                 this.sounButBuy.audio.Play();
                 this.bt_buy.texture = this.dumbuy_hit;
@@ -2151,7 +2151,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.bt_buy != null)
                 {
@@ -2159,7 +2159,7 @@ public class GameScriptMM1 : MonoBehaviour
                 }
             }
 
-            if (ua.phase == TouchPhase.Began && this.btback.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Began && this.btback.HitTest(touch.position))
             {
                 this.sounBut.audio.Play();
                 this.btback.texture = this.btback_hit;
@@ -2174,7 +2174,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.stnocoin = 0;
             }
 
-            if (ua.phase == TouchPhase.Ended)
+            if (touch.phase == TouchPhase.Ended)
             {
                 if (this.btback != null)
                 {
