@@ -345,35 +345,33 @@ public class GameScriptMM2 : MonoBehaviour
         // image. The other buttons go back to their lock image on the next frame.
         lockMenu();
         setPialaTxr();
-        int num = 0;
-        Touch[] touches = Input.touches;
         // Every touch is tested against every button on its own. One touch over overlapping
         // buttons can trigger several of them in the same frame, and the loop keeps running after
         // a LoadLevel call.
-        for (int length = touches.Length; num < length; num++)
+        foreach (Touch touch in Input.touches)
         {
-            if (touches[num].phase == TouchPhase.Began && btback.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && btback.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 btback.texture = btback_hit;
                 stnocoin = 0;
                 Application.LoadLevel("mmenu1");
             }
-            else if (touches[num].phase == TouchPhase.Ended && btback != null)
+            else if (touch.phase == TouchPhase.Ended && btback != null)
             {
                 btback.texture = btback_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && ttlnclose.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ttlnclose.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 ttlnclose.texture = ttlnclose_hit;
                 stnocoin = 0;
             }
-            else if (touches[num].phase == TouchPhase.Ended && ttlnclose != null)
+            else if (touch.phase == TouchPhase.Ended && ttlnclose != null)
             {
                 ttlnclose.texture = ttlnclose_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && ttnocoinfb.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ttnocoinfb.HitTest(touch.position))
             {
                 sounButBuy.audio.Play();
                 // The 100-coin reward is tied to the fblike flag, so it is granted once. The flag
@@ -386,7 +384,7 @@ public class GameScriptMM2 : MonoBehaviour
                 }
                 Application.OpenURL("https://www.facebook.com/example.gamestudio");
             }
-            if (touches[num].phase == TouchPhase.Began && ttnocoinrt.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ttnocoinrt.HitTest(touch.position))
             {
                 sounButBuy.audio.Play();
                 // Same pattern as the like reward: 150 coins once, guarded by rategl, and the
@@ -398,7 +396,7 @@ public class GameScriptMM2 : MonoBehaviour
                 }
                 Application.OpenURL("https://play.google.com/store/apps/developer?id=Example-Studio&hl=en");
             }
-            if (touches[num].phase == TouchPhase.Began && moreCoins.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && moreCoins.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 moreCoins.texture = moreCoins_hit;
@@ -407,11 +405,11 @@ public class GameScriptMM2 : MonoBehaviour
                 // button.
                 stnocoin = 1;
             }
-            else if (touches[num].phase == TouchPhase.Ended && moreCoins != null)
+            else if (touch.phase == TouchPhase.Ended && moreCoins != null)
             {
                 moreCoins.texture = moreCoins_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && mngetcoin.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mngetcoin.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 mngetcoin.texture = mngetcoin_hit;
@@ -431,22 +429,22 @@ public class GameScriptMM2 : MonoBehaviour
                     Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fullgame");
                 }
             }
-            if (touches[num].phase == TouchPhase.Began && mnparking.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnparking.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fullgame");
             }
-            if (touches[num].phase == TouchPhase.Began && mnskijum.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnskijum.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fullgame");
             }
-            if (touches[num].phase == TouchPhase.Began && mnbjjump.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnbjjump.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fullgame");
             }
-            if (touches[num].phase == TouchPhase.Began && mntmrace.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mntmrace.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 if (stageStat == 1)
@@ -469,14 +467,14 @@ public class GameScriptMM2 : MonoBehaviour
                     Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.fullgame");
                 }
             }
-            if (touches[num].phase == TouchPhase.Began && WthDay.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && WthDay.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 // The day or night choice is only stored here. cekSkyBox reads it back and
                 // highlights the matching button.
                 PlayerPrefs.SetInt("randSky", 1);
             }
-            if (touches[num].phase == TouchPhase.Began && WthNight.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && WthNight.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("randSky", 2);
@@ -484,7 +482,7 @@ public class GameScriptMM2 : MonoBehaviour
             // Only the stage key is written here. cekEtalaseWorld switches the stage displays from
             // that key on the next Update. Setting cekPialaTexture makes the trophy images reload
             // for the new stage.
-            if (touches[num].phase == TouchPhase.Began && mnstg1.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnstg1.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 1);
@@ -492,7 +490,7 @@ public class GameScriptMM2 : MonoBehaviour
                 GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
                 partStg.particleEmitter.emit = true;
             }
-            if (touches[num].phase == TouchPhase.Began && mnstg2.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnstg2.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 2);
@@ -500,7 +498,7 @@ public class GameScriptMM2 : MonoBehaviour
                 GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
                 partStg.particleEmitter.emit = true;
             }
-            if (touches[num].phase == TouchPhase.Began && mnstg3.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && mnstg3.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 PlayerPrefs.SetInt("stStage", 3);
@@ -508,69 +506,69 @@ public class GameScriptMM2 : MonoBehaviour
                 GameObject partStg = (GameObject)Instantiate(partclStg, partclPos.position, partclPos.rotation);
                 partStg.particleEmitter.emit = true;
             }
-            if (touches[num].phase == TouchPhase.Began && btshare.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && btshare.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 btshare.texture = btshare_hit;
                 stshare = 1;
             }
-            else if (touches[num].phase == TouchPhase.Ended && btshare != null)
+            else if (touch.phase == TouchPhase.Ended && btshare != null)
             {
                 btshare.texture = btshare_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && btAR.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && btAR.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 btAR.texture = btAR_hit;
                 Application.LoadLevel("scLoadingAR");
             }
-            else if (touches[num].phase == TouchPhase.Ended && btAR != null)
+            else if (touch.phase == TouchPhase.Ended && btAR != null)
             {
                 btAR.texture = btAR_nor;
             }
             // Each share icon adds 5 coins and closes the share popup by clearing stshare. There
             // is no once-only flag here, so every tap while the popup is open pays out.
-            if (touches[num].phase == TouchPhase.Began && ico_go.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ico_go.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 ico_go.texture = ico_go_hit;
                 InitialScript.mycoin += 5;
                 stshare = 0;
             }
-            else if (touches[num].phase == TouchPhase.Ended && ico_go != null)
+            else if (touch.phase == TouchPhase.Ended && ico_go != null)
             {
                 ico_go.texture = ico_go_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && ico_fb.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ico_fb.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 ico_fb.texture = ico_fb_hit;
                 InitialScript.mycoin += 5;
                 stshare = 0;
             }
-            else if (touches[num].phase == TouchPhase.Ended && ico_fb != null)
+            else if (touch.phase == TouchPhase.Ended && ico_fb != null)
             {
                 ico_fb.texture = ico_fb_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && ico_tw.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ico_tw.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 ico_tw.texture = ico_tw_hit;
                 InitialScript.mycoin += 5;
                 stshare = 0;
             }
-            else if (touches[num].phase == TouchPhase.Ended && ico_tw != null)
+            else if (touch.phase == TouchPhase.Ended && ico_tw != null)
             {
                 ico_tw.texture = ico_tw_nor;
             }
-            if (touches[num].phase == TouchPhase.Began && ico_in.HitTest(touches[num].position))
+            if (touch.phase == TouchPhase.Began && ico_in.HitTest(touch.position))
             {
                 sounBut.audio.Play();
                 ico_in.texture = ico_in_hit;
                 InitialScript.mycoin += 5;
                 stshare = 0;
             }
-            else if (touches[num].phase == TouchPhase.Ended && ico_in != null)
+            else if (touch.phase == TouchPhase.Ended && ico_in != null)
             {
                 ico_in.texture = ico_in_nor;
             }
