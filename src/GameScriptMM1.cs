@@ -2196,7 +2196,7 @@ public class GameScriptMM1 : MonoBehaviour
             yield return new WaitForSeconds(1);
             // Screen.width / 2 is integer division before the float divide. Example: width 1280
             // gives 640 / -0.88 ≈ -727, which places the inset left of the screen centre.
-            this.pimpXpos = Mathf.Lerp(this.pimpXpos, Screen.width / 2 / (0 - 0.88f), Time.deltaTime * 1);
+            this.pimpXpos = Mathf.Lerp(this.pimpXpos, Screen.width / 2 / -0.88f, Time.deltaTime * 1);
             this.btpimp.pixelInset = new Rect(this.pimpXpos, Screen.height / 2 / 2.5f, 386.3f, 132.3f);
         }
         else
@@ -2215,8 +2215,8 @@ public class GameScriptMM1 : MonoBehaviour
         if (this.stMenu3)
         {
             yield return new WaitForSeconds(1.5f);
-            this.xtraXpos = Mathf.Lerp(this.xtraXpos, Screen.width / 2 / (0 - 0.88f), Time.deltaTime * 1);
-            this.btxtra.pixelInset = new Rect(this.xtraXpos, Screen.height / 2 / (0 - 26.5f), 386.3f, 132.3f);
+            this.xtraXpos = Mathf.Lerp(this.xtraXpos, Screen.width / 2 / -0.88f, Time.deltaTime * 1);
+            this.btxtra.pixelInset = new Rect(this.xtraXpos, Screen.height / 2 / -26.5f, 386.3f, 132.3f);
         }
         else
         {
@@ -2224,7 +2224,7 @@ public class GameScriptMM1 : MonoBehaviour
             {
                 yield return new WaitForSeconds(1.3f);
                 this.xtraXpos = Mathf.Lerp(this.xtraXpos, -1600, Time.deltaTime * 1);
-                this.btxtra.pixelInset = new Rect(this.xtraXpos, Screen.height / 2 / (0 - 26.5f), 386.3f, 132.3f);
+                this.btxtra.pixelInset = new Rect(this.xtraXpos, Screen.height / 2 / -26.5f, 386.3f, 132.3f);
             }
         }
     }
@@ -2234,8 +2234,8 @@ public class GameScriptMM1 : MonoBehaviour
         if (this.stMenu3)
         {
             yield return new WaitForSeconds(2);
-            this.optXpos = Mathf.Lerp(this.optXpos, Screen.width / 2 / (0 - 0.83f), Time.deltaTime * 1);
-            this.btopt.pixelInset = new Rect(this.optXpos, Screen.height / 2 / (0 - 2.5f), 457.8f, 98.97f);
+            this.optXpos = Mathf.Lerp(this.optXpos, Screen.width / 2 / -0.83f, Time.deltaTime * 1);
+            this.btopt.pixelInset = new Rect(this.optXpos, Screen.height / 2 / -2.5f, 457.8f, 98.97f);
         }
         else
         {
@@ -2243,7 +2243,7 @@ public class GameScriptMM1 : MonoBehaviour
             {
                 yield return new WaitForSeconds(1.5f);
                 this.optXpos = Mathf.Lerp(this.optXpos, -1600, Time.deltaTime * 1);
-                this.btopt.pixelInset = new Rect(this.optXpos, Screen.height / 2 / (0 - 2.5f), 457.8f, 98.97f);
+                this.btopt.pixelInset = new Rect(this.optXpos, Screen.height / 2 / -2.5f, 457.8f, 98.97f);
             }
         }
     }
@@ -2258,7 +2258,7 @@ public class GameScriptMM1 : MonoBehaviour
         if (this.stMenu3)
         {
             this.bckYpos = Mathf.Lerp(this.bckYpos, -1000, Time.deltaTime * 1);
-            this.btback.pixelInset = new Rect(Screen.width / 2 / (0 - 1.2f), this.bckYpos, 80, 100);
+            this.btback.pixelInset = new Rect(Screen.width / 2 / -1.2f, this.bckYpos, 80, 100);
         }
         else
         {
@@ -2266,8 +2266,8 @@ public class GameScriptMM1 : MonoBehaviour
             // button moves on screen.
             if (!this.stMenu3 || !this.stPimp || !this.stExtra || !this.stOpt)
             {
-                this.bckYpos = Mathf.Lerp(this.bckYpos, Screen.height / 2 / (0 - 1.15f), Time.deltaTime * 1);
-                this.btback.pixelInset = new Rect(Screen.width / 2 / (0 - 1.2f), this.bckYpos, 80, 100);
+                this.bckYpos = Mathf.Lerp(this.bckYpos, Screen.height / 2 / -1.15f, Time.deltaTime * 1);
+                this.btback.pixelInset = new Rect(Screen.width / 2 / -1.2f, this.bckYpos, 80, 100);
             }
         }
     }
@@ -2282,40 +2282,40 @@ public class GameScriptMM1 : MonoBehaviour
         {
             yield return new WaitForSeconds(1);
             this.ttloptionYpos = Mathf.Lerp(this.ttloptionYpos, Screen.height / 2 / 1.9f, Time.deltaTime * 1);
-            this.ttloption.pixelInset = new Rect(Screen.width / 2 / (0 - 1.1f), this.ttloptionYpos, 313.7f, 101.6f);
+            this.ttloption.pixelInset = new Rect(Screen.width / 2 / -1.1f, this.ttloptionYpos, 313.7f, 101.6f);
             this.optsteerXpos =
-                Mathf.Lerp(this.optsteerXpos, Screen.width / 2 / (0 - 1.14f), Time.deltaTime * 1);
+                Mathf.Lerp(this.optsteerXpos, Screen.width / 2 / -1.14f, Time.deltaTime * 1);
             this.optsteer.pixelInset =
-                new Rect(this.optsteerXpos, Screen.height / 2 / (0 - 9.5f), 462.5f, 183.6f);
+                new Rect(this.optsteerXpos, Screen.height / 2 / -9.5f, 462.5f, 183.6f);
             this.optmuteXpos = Mathf.Lerp(this.optmuteXpos, Screen.width / 2 / 9.15f, Time.deltaTime * 1);
             this.optmute.pixelInset =
-                new Rect(this.optmuteXpos, Screen.height / 2 / (0 - 9.5f), 462.5f, 183.6f);
-            this.optokYpos = Mathf.Lerp(this.optokYpos, Screen.height / 2 / (0 - 1.9f), Time.deltaTime * 1);
+                new Rect(this.optmuteXpos, Screen.height / 2 / -9.5f, 462.5f, 183.6f);
+            this.optokYpos = Mathf.Lerp(this.optokYpos, Screen.height / 2 / -1.9f, Time.deltaTime * 1);
             this.optok.pixelInset =
                 new Rect(Screen.width / 2 / 10.1f, this.optokYpos, 80, 80);
             this.optcanclYpos =
-                Mathf.Lerp(this.optcanclYpos, Screen.height / 2 / (0 - 1.9f), Time.deltaTime * 1);
+                Mathf.Lerp(this.optcanclYpos, Screen.height / 2 / -1.9f, Time.deltaTime * 1);
             this.optcancl.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 7.1f), this.optcanclYpos, 80, 80);
+                new Rect(Screen.width / 2 / -7.1f, this.optcanclYpos, 80, 80);
         }
         else
         {
             if (!this.stOpt)
             {
                 this.ttloptionYpos = Mathf.Lerp(this.ttloptionYpos, 1000, Time.deltaTime * 1);
-                this.ttloption.pixelInset = new Rect(Screen.width / 2 / (0 - 1.1f), this.ttloptionYpos, 313.7f, 101.6f);
+                this.ttloption.pixelInset = new Rect(Screen.width / 2 / -1.1f, this.ttloptionYpos, 313.7f, 101.6f);
                 this.optsteerXpos = Mathf.Lerp(this.optsteerXpos, -3000, Time.deltaTime * 1);
                 this.optsteer.pixelInset =
-                    new Rect(this.optsteerXpos, Screen.height / 2 / (0 - 9.5f), 462.5f, 183.6f);
+                    new Rect(this.optsteerXpos, Screen.height / 2 / -9.5f, 462.5f, 183.6f);
                 this.optmuteXpos = Mathf.Lerp(this.optmuteXpos, 3000, Time.deltaTime * 1);
                 this.optmute.pixelInset =
-                    new Rect(this.optmuteXpos, Screen.height / 2 / (0 - 9.5f), 462.5f, 183.6f);
+                    new Rect(this.optmuteXpos, Screen.height / 2 / -9.5f, 462.5f, 183.6f);
                 this.optokYpos = Mathf.Lerp(this.optokYpos, -1000, Time.deltaTime * 1);
                 this.optok.pixelInset =
                     new Rect(Screen.width / 2 / 10.1f, this.optokYpos, 80, 80);
                 this.optcanclYpos = Mathf.Lerp(this.optcanclYpos, -1000, Time.deltaTime * 1);
                 this.optcancl.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 7.1f), this.optcanclYpos, 80, 80);
+                    new Rect(Screen.width / 2 / -7.1f, this.optcanclYpos, 80, 80);
             }
         }
     }
@@ -2331,52 +2331,52 @@ public class GameScriptMM1 : MonoBehaviour
             yield return new WaitForSeconds(1);
             this.ttlcynYpos = Mathf.Lerp(this.ttlcynYpos, Screen.height / 2 / 1.9f, Time.deltaTime * 1);
             this.ttlcolvyn.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.1f), this.ttlcynYpos, 326.7f, 78.9f);
+                new Rect(Screen.width / 2 / -1.1f, this.ttlcynYpos, 326.7f, 78.9f);
             this.abuYpos = Mathf.Lerp(this.abuYpos, Screen.height / 2 / 4.5f, Time.deltaTime * 1);
             this.btabu.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.025f), this.abuYpos, 70, 70);
+                new Rect(Screen.width / 2 / -1.025f, this.abuYpos, 70, 70);
             this.orangeYpos = Mathf.Lerp(this.orangeYpos, Screen.height / 2 / 4.5f, Time.deltaTime * 1);
             this.btorange.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.2f), this.orangeYpos, 70, 70);
+                new Rect(Screen.width / 2 / -1.2f, this.orangeYpos, 70, 70);
             this.pinkYpos = Mathf.Lerp(this.pinkYpos, Screen.height / 2 / 4.5f, Time.deltaTime * 1);
             this.btpink.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.45f), this.pinkYpos, 70, 70);
+                new Rect(Screen.width / 2 / -1.45f, this.pinkYpos, 70, 70);
             this.blueskYpos = Mathf.Lerp(this.blueskYpos, Screen.height / 2 / 4.5f, Time.deltaTime * 1);
             this.btbluesk.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.85f), this.blueskYpos, 70, 70);
+                new Rect(Screen.width / 2 / -1.85f, this.blueskYpos, 70, 70);
             this.pastelYpos = Mathf.Lerp(this.pastelYpos, Screen.height / 2 / 4.5f, Time.deltaTime * 1);
             this.btpastel.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 2.55f), this.pastelYpos, 70, 70);
-            this.dopYpos = Mathf.Lerp(this.dopYpos, Screen.height / 2 / (0 - 27.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -2.55f, this.pastelYpos, 70, 70);
+            this.dopYpos = Mathf.Lerp(this.dopYpos, Screen.height / 2 / -27.5f, Time.deltaTime * 1);
             this.btdop.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.025f), this.dopYpos, 70, 70);
-            this.blueYpos = Mathf.Lerp(this.blueYpos, Screen.height / 2 / (0 - 27.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.025f, this.dopYpos, 70, 70);
+            this.blueYpos = Mathf.Lerp(this.blueYpos, Screen.height / 2 / -27.5f, Time.deltaTime * 1);
             this.btblue.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.2f), this.blueYpos, 70, 70);
-            this.greenYpos = Mathf.Lerp(this.greenYpos, Screen.height / 2 / (0 - 27.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.2f, this.blueYpos, 70, 70);
+            this.greenYpos = Mathf.Lerp(this.greenYpos, Screen.height / 2 / -27.5f, Time.deltaTime * 1);
             this.btgreen.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.45f), this.greenYpos, 70, 70);
-            this.yellowYpos = Mathf.Lerp(this.yellowYpos, Screen.height / 2 / (0 - 27.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.45f, this.greenYpos, 70, 70);
+            this.yellowYpos = Mathf.Lerp(this.yellowYpos, Screen.height / 2 / -27.5f, Time.deltaTime * 1);
             this.btyellow.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.85f), this.yellowYpos, 70, 70);
-            this.duskYpos = Mathf.Lerp(this.duskYpos, Screen.height / 2 / (0 - 27.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.85f, this.yellowYpos, 70, 70);
+            this.duskYpos = Mathf.Lerp(this.duskYpos, Screen.height / 2 / -27.5f, Time.deltaTime * 1);
             this.btdusk.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 2.55f), this.duskYpos, 70, 70);
-            this.dbluYpos = Mathf.Lerp(this.dbluYpos, Screen.height / 2 / (0 - 3.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -2.55f, this.duskYpos, 70, 70);
+            this.dbluYpos = Mathf.Lerp(this.dbluYpos, Screen.height / 2 / -3.5f, Time.deltaTime * 1);
             this.btdblu.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.025f), this.dbluYpos, 70, 70);
-            this.unguYpos = Mathf.Lerp(this.unguYpos, Screen.height / 2 / (0 - 3.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.025f, this.dbluYpos, 70, 70);
+            this.unguYpos = Mathf.Lerp(this.unguYpos, Screen.height / 2 / -3.5f, Time.deltaTime * 1);
             this.btungu.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.2f), this.unguYpos, 70, 70);
-            this.cocoYpos = Mathf.Lerp(this.cocoYpos, Screen.height / 2 / (0 - 3.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.2f, this.unguYpos, 70, 70);
+            this.cocoYpos = Mathf.Lerp(this.cocoYpos, Screen.height / 2 / -3.5f, Time.deltaTime * 1);
             this.btcoco.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.45f), this.cocoYpos, 70, 70);
-            this.blackYpos = Mathf.Lerp(this.blackYpos, Screen.height / 2 / (0 - 3.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.45f, this.cocoYpos, 70, 70);
+            this.blackYpos = Mathf.Lerp(this.blackYpos, Screen.height / 2 / -3.5f, Time.deltaTime * 1);
             this.btblack.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.85f), this.blackYpos, 70, 70);
-            this.whitYpos = Mathf.Lerp(this.whitYpos, Screen.height / 2 / (0 - 3.5f), Time.deltaTime * 1);
+                new Rect(Screen.width / 2 / -1.85f, this.blackYpos, 70, 70);
+            this.whitYpos = Mathf.Lerp(this.whitYpos, Screen.height / 2 / -3.5f, Time.deltaTime * 1);
             this.btwhit.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 2.55f), this.whitYpos, 70, 70);
+                new Rect(Screen.width / 2 / -2.55f, this.whitYpos, 70, 70);
         }
         else
         {
@@ -2384,52 +2384,52 @@ public class GameScriptMM1 : MonoBehaviour
             {
                 this.ttlcynYpos = Mathf.Lerp(this.ttlcynYpos, 1000, Time.deltaTime * 1);
                 this.ttlcolvyn.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.1f), this.ttlcynYpos, 326.7f, 78.9f);
+                    new Rect(Screen.width / 2 / -1.1f, this.ttlcynYpos, 326.7f, 78.9f);
                 this.abuYpos = Mathf.Lerp(this.abuYpos, 1000, Time.deltaTime * 1);
                 this.btabu.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.025f), this.abuYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.025f, this.abuYpos, 70, 70);
                 this.orangeYpos = Mathf.Lerp(this.orangeYpos, 1000, Time.deltaTime * 1);
                 this.btorange.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.2f), this.orangeYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.2f, this.orangeYpos, 70, 70);
                 this.pinkYpos = Mathf.Lerp(this.pinkYpos, 1000, Time.deltaTime * 1);
                 this.btpink.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.45f), this.pinkYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.45f, this.pinkYpos, 70, 70);
                 this.pastelYpos = Mathf.Lerp(this.pastelYpos, 1000, Time.deltaTime * 1);
                 this.btpastel.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 2.55f), this.pastelYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -2.55f, this.pastelYpos, 70, 70);
                 this.blueskYpos = Mathf.Lerp(this.blueskYpos, 1000, Time.deltaTime * 1);
                 this.btbluesk.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.85f), this.blueskYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.85f, this.blueskYpos, 70, 70);
                 this.dopYpos = Mathf.Lerp(this.dopYpos, 1000, Time.deltaTime * 1);
                 this.btdop.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.025f), this.dopYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.025f, this.dopYpos, 70, 70);
                 this.blueYpos = Mathf.Lerp(this.blueYpos, 1000, Time.deltaTime * 1);
                 this.btblue.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.2f), this.blueYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.2f, this.blueYpos, 70, 70);
                 this.greenYpos = Mathf.Lerp(this.greenYpos, 1000, Time.deltaTime * 1);
                 this.btgreen.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.45f), this.greenYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.45f, this.greenYpos, 70, 70);
                 this.yellowYpos = Mathf.Lerp(this.yellowYpos, 1000, Time.deltaTime * 1);
                 this.btyellow.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.85f), this.yellowYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.85f, this.yellowYpos, 70, 70);
                 this.duskYpos = Mathf.Lerp(this.duskYpos, 1000, Time.deltaTime * 1);
                 this.btdusk.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 2.55f), this.duskYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -2.55f, this.duskYpos, 70, 70);
                 this.dbluYpos = Mathf.Lerp(this.dbluYpos, 1000, Time.deltaTime * 1);
                 this.btdblu.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.025f), this.dbluYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.025f, this.dbluYpos, 70, 70);
                 this.unguYpos = Mathf.Lerp(this.unguYpos, 1000, Time.deltaTime * 1);
                 this.btungu.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.2f), this.unguYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.2f, this.unguYpos, 70, 70);
                 this.cocoYpos = Mathf.Lerp(this.cocoYpos, 1000, Time.deltaTime * 1);
                 this.btcoco.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.45f), this.cocoYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.45f, this.cocoYpos, 70, 70);
                 this.blackYpos = Mathf.Lerp(this.blackYpos, 1000, Time.deltaTime * 1);
                 this.btblack.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.85f), this.blackYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -1.85f, this.blackYpos, 70, 70);
                 this.whitYpos = Mathf.Lerp(this.whitYpos, 1000, Time.deltaTime * 1);
                 this.btwhit.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 2.55f), this.whitYpos, 70, 70);
+                    new Rect(Screen.width / 2 / -2.55f, this.whitYpos, 70, 70);
             }
         }
     }
@@ -2450,26 +2450,26 @@ public class GameScriptMM1 : MonoBehaviour
             this.vin3Xpos = Mathf.Lerp(this.vin3Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 1.7f);
             this.btvin3.pixelInset = new Rect(this.vin3Xpos, Screen.height / 2 / 5.8f, 80, 58);
             this.vin4Xpos = Mathf.Lerp(this.vin4Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 1.5f);
-            this.btvin4.pixelInset = new Rect(this.vin4Xpos, Screen.height / 2 / (0 - 23.5f), 80, 58);
+            this.btvin4.pixelInset = new Rect(this.vin4Xpos, Screen.height / 2 / -23.5f, 80, 58);
             this.vin7Xpos = Mathf.Lerp(this.vin7Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 1.3f);
-            this.btvin7.pixelInset = new Rect(this.vin7Xpos, Screen.height / 2 / (0 - 4.5f), 80, 58);
+            this.btvin7.pixelInset = new Rect(this.vin7Xpos, Screen.height / 2 / -4.5f, 80, 58);
             this.vin8Xpos = Mathf.Lerp(this.vin8Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 1.1f);
-            this.btvin8.pixelInset = new Rect(this.vin8Xpos, Screen.height / 2 / (0 - 2.2f), 80, 58);
+            this.btvin8.pixelInset = new Rect(this.vin8Xpos, Screen.height / 2 / -2.2f, 80, 58);
             this.vin9Xpos = Mathf.Lerp(this.vin9Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 0.9f);
-            this.btvin9.pixelInset = new Rect(this.vin9Xpos, Screen.height / 2 / (0 - 1.5f), 80, 58);
+            this.btvin9.pixelInset = new Rect(this.vin9Xpos, Screen.height / 2 / -1.5f, 80, 58);
             this.vin11Xpos = Mathf.Lerp(this.vin11Xpos, Screen.width / 2 / 1.25f, Time.deltaTime * 0.7f);
-            this.btvin11.pixelInset = new Rect(this.vin11Xpos, Screen.height / 2 / (0 - 1.15f), 80, 58);
+            this.btvin11.pixelInset = new Rect(this.vin11Xpos, Screen.height / 2 / -1.15f, 80, 58);
             this.vin12Ypos = Mathf.Lerp(this.vin12Ypos, Screen.height / 2 / 1.7f, Time.deltaTime * 1.7f);
             this.btvin12.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin12Ypos, 80, 58);
             this.vin13Ypos = Mathf.Lerp(this.vin13Ypos, Screen.height / 2 / 2.6f, Time.deltaTime * 1.5f);
             this.btvin13.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin13Ypos, 80, 58);
             this.vin14Ypos = Mathf.Lerp(this.vin14Ypos, Screen.height / 2 / 5.8f, Time.deltaTime * 1.3f);
             this.btvin14.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin14Ypos, 80, 58);
-            this.vin15Ypos = Mathf.Lerp(this.vin15Ypos, Screen.height / 2 / (0 - 23.5f), Time.deltaTime * 1.1f);
+            this.vin15Ypos = Mathf.Lerp(this.vin15Ypos, Screen.height / 2 / -23.5f, Time.deltaTime * 1.1f);
             this.btvin15.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin15Ypos, 80, 58);
-            this.vin16Ypos = Mathf.Lerp(this.vin16Ypos, Screen.height / 2 / (0 - 4.5f), Time.deltaTime * 0.9f);
+            this.vin16Ypos = Mathf.Lerp(this.vin16Ypos, Screen.height / 2 / -4.5f, Time.deltaTime * 0.9f);
             this.btvin16.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin16Ypos, 80, 58);
-            this.vin17Ypos = Mathf.Lerp(this.vin17Ypos, Screen.height / 2 / (0 - 2.2f), Time.deltaTime * 0.7f);
+            this.vin17Ypos = Mathf.Lerp(this.vin17Ypos, Screen.height / 2 / -2.2f, Time.deltaTime * 0.7f);
             this.btvin17.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin17Ypos, 80, 58);
         }
         else
@@ -2483,15 +2483,15 @@ public class GameScriptMM1 : MonoBehaviour
                 this.vin3Xpos = Mathf.Lerp(this.vin3Xpos, 1600, Time.deltaTime * 1.7f);
                 this.btvin3.pixelInset = new Rect(this.vin3Xpos, Screen.height / 2 / 5.8f, 80, 58);
                 this.vin4Xpos = Mathf.Lerp(this.vin4Xpos, 1600, Time.deltaTime * 1.5f);
-                this.btvin4.pixelInset = new Rect(this.vin4Xpos, Screen.height / 2 / (0 - 23.5f), 80, 58);
+                this.btvin4.pixelInset = new Rect(this.vin4Xpos, Screen.height / 2 / -23.5f, 80, 58);
                 this.vin7Xpos = Mathf.Lerp(this.vin7Xpos, 1600, Time.deltaTime * 1.3f);
-                this.btvin7.pixelInset = new Rect(this.vin7Xpos, Screen.height / 2 / (0 - 4.5f), 80, 58);
+                this.btvin7.pixelInset = new Rect(this.vin7Xpos, Screen.height / 2 / -4.5f, 80, 58);
                 this.vin8Xpos = Mathf.Lerp(this.vin8Xpos, 1600, Time.deltaTime * 1.1f);
-                this.btvin8.pixelInset = new Rect(this.vin8Xpos, Screen.height / 2 / (0 - 2.2f), 80, 58);
+                this.btvin8.pixelInset = new Rect(this.vin8Xpos, Screen.height / 2 / -2.2f, 80, 58);
                 this.vin9Xpos = Mathf.Lerp(this.vin9Xpos, 1600, Time.deltaTime * 0.9f);
-                this.btvin9.pixelInset = new Rect(this.vin9Xpos, Screen.height / 2 / (0 - 1.5f), 80, 58);
+                this.btvin9.pixelInset = new Rect(this.vin9Xpos, Screen.height / 2 / -1.5f, 80, 58);
                 this.vin11Xpos = Mathf.Lerp(this.vin11Xpos, 1600, Time.deltaTime * 0.7f);
-                this.btvin11.pixelInset = new Rect(this.vin11Xpos, Screen.height / 2 / (0 - 1.15f), 80, 58);
+                this.btvin11.pixelInset = new Rect(this.vin11Xpos, Screen.height / 2 / -1.15f, 80, 58);
                 this.vin12Ypos = Mathf.Lerp(this.vin12Ypos, -1000, Time.deltaTime * 1.7f);
                 this.btvin12.pixelInset = new Rect(Screen.width / 2 / 1.65f, this.vin12Ypos, 80, 58);
                 this.vin13Ypos = Mathf.Lerp(this.vin13Ypos, -1000, Time.deltaTime * 1.5f);
@@ -2518,17 +2518,17 @@ public class GameScriptMM1 : MonoBehaviour
         {
             yield return new WaitForSeconds(1);
             this.wpn1Xpos =
-                Mathf.Lerp(this.wpn1Xpos, Screen.width / 2 / (0 - 1.03f), Time.deltaTime * 2);
+                Mathf.Lerp(this.wpn1Xpos, Screen.width / 2 / -1.03f, Time.deltaTime * 2);
             this.btwepon1.pixelInset =
                 new Rect(this.wpn1Xpos, Screen.height / 2 / 2.3f, 361.89f, 128);
             this.wpn2Xpos =
-                Mathf.Lerp(this.wpn2Xpos, Screen.width / 2 / (0 - 1.03f), Time.deltaTime * 1.5f);
+                Mathf.Lerp(this.wpn2Xpos, Screen.width / 2 / -1.03f, Time.deltaTime * 1.5f);
             this.btwepon2.pixelInset =
                 new Rect(this.wpn2Xpos, Screen.height / 2 / 26.5f, 361.89f, 128);
             this.wpn3Xpos =
-                Mathf.Lerp(this.wpn3Xpos, Screen.width / 2 / (0 - 1.03f), Time.deltaTime * 1);
+                Mathf.Lerp(this.wpn3Xpos, Screen.width / 2 / -1.03f, Time.deltaTime * 1);
             this.btwepon3.pixelInset =
-                new Rect(this.wpn3Xpos, Screen.height / 2 / (0 - 2.6f), 361.89f, 128);
+                new Rect(this.wpn3Xpos, Screen.height / 2 / -2.6f, 361.89f, 128);
             this.tireXpos =
                 Mathf.Lerp(this.tireXpos, Screen.width / 2 / 2.05f, Time.deltaTime * 2);
             this.tire_buy.pixelInset =
@@ -2540,11 +2540,11 @@ public class GameScriptMM1 : MonoBehaviour
             this.enginXpos =
                 Mathf.Lerp(this.enginXpos, Screen.width / 2 / 2.05f, Time.deltaTime * 1);
             this.engin_buy.pixelInset =
-                new Rect(this.enginXpos, Screen.height / 2 / (0 - 2.6f), 256, 128);
+                new Rect(this.enginXpos, Screen.height / 2 / -2.6f, 256, 128);
             this.magnetYpos =
-                Mathf.Lerp(this.magnetYpos, Screen.height / 2 / (0 - 1.15f), Time.deltaTime * 1);
+                Mathf.Lerp(this.magnetYpos, Screen.height / 2 / -1.15f, Time.deltaTime * 1);
             this.btMagnet.pixelInset =
-                new Rect(Screen.width / 2 / (0 - 1.6f), this.magnetYpos, 145, 145);
+                new Rect(Screen.width / 2 / -1.6f, this.magnetYpos, 145, 145);
         }
         else
         {
@@ -2559,7 +2559,7 @@ public class GameScriptMM1 : MonoBehaviour
                     new Rect(this.wpn2Xpos, Screen.height / 2 / 26.5f, 361.89f, 128);
                 this.wpn3Xpos = Mathf.Lerp(this.wpn3Xpos, -1600, Time.deltaTime * 1);
                 this.btwepon3.pixelInset =
-                    new Rect(this.wpn3Xpos, Screen.height / 2 / (0 - 2.6f), 361.89f, 128);
+                    new Rect(this.wpn3Xpos, Screen.height / 2 / -2.6f, 361.89f, 128);
                 this.tireXpos = Mathf.Lerp(this.tireXpos, 1600, Time.deltaTime * 2);
                 this.tire_buy.pixelInset =
                     new Rect(this.tireXpos, Screen.height / 2 / 2.3f, 256, 128);
@@ -2569,10 +2569,10 @@ public class GameScriptMM1 : MonoBehaviour
                     new Rect(this.brekXpos, Screen.height / 2 / 26.5f, 256, 128);
                 this.enginXpos = Mathf.Lerp(this.enginXpos, 1600, Time.deltaTime * 1);
                 this.engin_buy.pixelInset =
-                    new Rect(this.enginXpos, Screen.height / 2 / (0 - 2.6f), 256, 128);
+                    new Rect(this.enginXpos, Screen.height / 2 / -2.6f, 256, 128);
                 this.magnetYpos = Mathf.Lerp(this.magnetYpos, -1000, Time.deltaTime * 1);
                 this.btMagnet.pixelInset =
-                    new Rect(Screen.width / 2 / (0 - 1.6f), this.magnetYpos, 145, 145);
+                    new Rect(Screen.width / 2 / -1.6f, this.magnetYpos, 145, 145);
             }
         }
     }
@@ -2586,7 +2586,7 @@ public class GameScriptMM1 : MonoBehaviour
         {
             this.btbuyXpos = Mathf.Lerp(this.btbuyXpos, Screen.width / 2 / 4.95f, Time.deltaTime * 0.5f);
             this.bt_buy.pixelInset =
-                new Rect(this.btbuyXpos, Screen.height / 2 / (0 - 1.2f), 418.3f, 102.8f);
+                new Rect(this.btbuyXpos, Screen.height / 2 / -1.2f, 418.3f, 102.8f);
         }
         else
         {
@@ -2594,7 +2594,7 @@ public class GameScriptMM1 : MonoBehaviour
             {
                 this.btbuyXpos = Mathf.Lerp(this.btbuyXpos, 1600, Time.deltaTime * 0.5f);
                 this.bt_buy.pixelInset =
-                    new Rect(this.btbuyXpos, Screen.height / 2 / (0 - 1.2f), 418.3f, 102.8f);
+                    new Rect(this.btbuyXpos, Screen.height / 2 / -1.2f, 418.3f, 102.8f);
             }
         }
     }
@@ -2606,7 +2606,7 @@ public class GameScriptMM1 : MonoBehaviour
             this.btbuycolXpos =
                 Mathf.Lerp(this.btbuycolXpos, Screen.width / 2 / 7.35f, Time.deltaTime * 0.5f);
             this.bt_buycol.pixelInset =
-                new Rect(this.btbuycolXpos, Screen.height / 2 / (0 - 1.25f), 338.4f, 81.01f);
+                new Rect(this.btbuycolXpos, Screen.height / 2 / -1.25f, 338.4f, 81.01f);
         }
         else
         {
@@ -2615,7 +2615,7 @@ public class GameScriptMM1 : MonoBehaviour
                 this.btbuycolXpos =
                     Mathf.Lerp(this.btbuycolXpos, 1600, Time.deltaTime * 0.5f);
                 this.bt_buycol.pixelInset =
-                    new Rect(this.btbuycolXpos, Screen.height / 2 / (0 - 1.25f), 338.4f, 81.01f);
+                    new Rect(this.btbuycolXpos, Screen.height / 2 / -1.25f, 338.4f, 81.01f);
             }
         }
     }
@@ -4008,29 +4008,29 @@ public class GameScriptMM1 : MonoBehaviour
     {
         if (this.stnocoin == 1)
         {
-            this.ttlnocoin.pixelInset = new Rect(Screen.width / 2 / (0 - 4.5f), Screen.height / 2 / 2.9f, 384.1f,
+            this.ttlnocoin.pixelInset = new Rect(Screen.width / 2 / -4.5f, Screen.height / 2 / 2.9f, 384.1f,
                 135.5f);
             this.ttlnclose.pixelInset = new Rect(Screen.width / 2 / 2.8f, Screen.height / 2 / 2.2f, 50, 50);
-            this.ttnocoinfb.pixelInset = new Rect(Screen.width / 2 / (0 - 6f),
-                Screen.height / 2 / (0 - 16.7f), 130, 130);
+            this.ttnocoinfb.pixelInset = new Rect(Screen.width / 2 / -6f,
+                Screen.height / 2 / -16.7f, 130, 130);
             this.ttnocoinrt.pixelInset = new Rect(Screen.width / 2 / 8.9f,
-                Screen.height / 2 / (0 - 16.7f), 130, 130);
-            this.buycoin1000.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), Screen.height / 2 / (0 - 3.2f),
+                Screen.height / 2 / -16.7f, 130, 130);
+            this.buycoin1000.pixelInset = new Rect(Screen.width / 2 / -3.7f, Screen.height / 2 / -3.2f,
                 378.3f, 70.7f);
-            this.buycoin2500.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), Screen.height / 2 / (0 - 1.8f),
+            this.buycoin2500.pixelInset = new Rect(Screen.width / 2 / -3.7f, Screen.height / 2 / -1.8f,
                 378.3f, 70.7f);
-            this.buycoin10rb.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), Screen.height / 2 / (0 - 1.25f),
+            this.buycoin10rb.pixelInset = new Rect(Screen.width / 2 / -3.7f, Screen.height / 2 / -1.25f,
                 378.3f, 70.7f);
         }
         else
         {
-            this.ttlnocoin.pixelInset = new Rect(Screen.width / 2 / (0 - 4.5f), 1000, 384.1f, 135.5f);
+            this.ttlnocoin.pixelInset = new Rect(Screen.width / 2 / -4.5f, 1000, 384.1f, 135.5f);
             this.ttlnclose.pixelInset = new Rect(Screen.width / 2 / 2.8f, 1000, 50, 50);
-            this.ttnocoinfb.pixelInset = new Rect(Screen.width / 2 / (0 - 6f), 1000, 130, 130);
+            this.ttnocoinfb.pixelInset = new Rect(Screen.width / 2 / -6f, 1000, 130, 130);
             this.ttnocoinrt.pixelInset = new Rect(Screen.width / 2 / 8.9f, 1000, 130, 130);
-            this.buycoin1000.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), -1000, 378.3f, 70.7f);
-            this.buycoin2500.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), -1000, 378.3f, 70.7f);
-            this.buycoin10rb.pixelInset = new Rect(Screen.width / 2 / (0 - 3.7f), -1000, 378.3f, 70.7f);
+            this.buycoin1000.pixelInset = new Rect(Screen.width / 2 / -3.7f, -1000, 378.3f, 70.7f);
+            this.buycoin2500.pixelInset = new Rect(Screen.width / 2 / -3.7f, -1000, 378.3f, 70.7f);
+            this.buycoin10rb.pixelInset = new Rect(Screen.width / 2 / -3.7f, -1000, 378.3f, 70.7f);
         }
     }
 
@@ -4092,17 +4092,17 @@ public class GameScriptMM1 : MonoBehaviour
     {
         if (this.stclose == 1)
         {
-            this.ttlquit.pixelInset = new Rect(Screen.width / 2 / (0 - 4.1f), Screen.height / 2 / 8.5f, 384.1f,
+            this.ttlquit.pixelInset = new Rect(Screen.width / 2 / -4.1f, Screen.height / 2 / 8.5f, 384.1f,
                 135.5f);
-            this.ttlcloseY.pixelInset = new Rect(Screen.width / 2 / (0 - 6.5f), Screen.height / 2 / (0 - 5.5f),
+            this.ttlcloseY.pixelInset = new Rect(Screen.width / 2 / -6.5f, Screen.height / 2 / -5.5f,
                 100, 100);
-            this.ttlcloseN.pixelInset = new Rect(Screen.width / 2 / 11.5f, Screen.height / 2 / (0 - 5.5f), 100,
+            this.ttlcloseN.pixelInset = new Rect(Screen.width / 2 / 11.5f, Screen.height / 2 / -5.5f, 100,
                 100);
         }
         else
         {
-            this.ttlquit.pixelInset = new Rect(Screen.width / 2 / (0 - 4.1f), 1000, 384.1f, 135.5f);
-            this.ttlcloseY.pixelInset = new Rect(Screen.width / 2 / (0 - 6.5f), 1000, 100, 100);
+            this.ttlquit.pixelInset = new Rect(Screen.width / 2 / -4.1f, 1000, 384.1f, 135.5f);
+            this.ttlcloseY.pixelInset = new Rect(Screen.width / 2 / -6.5f, 1000, 100, 100);
             this.ttlcloseN.pixelInset = new Rect(Screen.width / 2 / 11.5f, 1000, 100, 100);
         }
     }
@@ -4117,15 +4117,15 @@ public class GameScriptMM1 : MonoBehaviour
         if (this.stMenu3)
         {
             this.btquitYpos =
-                Mathf.Lerp(this.btquitYpos, Screen.width / 2 / (0 - 0.89f), Time.deltaTime * 0.5f);
+                Mathf.Lerp(this.btquitYpos, Screen.width / 2 / -0.89f, Time.deltaTime * 0.5f);
             this.btquit.pixelInset =
-                new Rect(this.btquitYpos, Screen.height / 2 / (0 - 1.1f), 177.8f, 74.9f);
+                new Rect(this.btquitYpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
         }
         else
         {
             this.btquitYpos = Mathf.Lerp(this.btquitYpos, -1000, Time.deltaTime * 1);
             this.btquit.pixelInset =
-                new Rect(this.btquitYpos, Screen.height / 2 / (0 - 1.1f), 177.8f, 74.9f);
+                new Rect(this.btquitYpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
         }
     }
 
@@ -4135,12 +4135,12 @@ public class GameScriptMM1 : MonoBehaviour
         if (this.stMenu3)
         {
             this.btgoXpos = Mathf.Lerp(this.btgoXpos, Screen.width / 2 / 1.88f, Time.deltaTime * 1.5f);
-            this.btgo.pixelInset = new Rect(this.btgoXpos, Screen.height / 2 / (0 - 1.1f), 310, 179.8f);
+            this.btgo.pixelInset = new Rect(this.btgoXpos, Screen.height / 2 / -1.1f, 310, 179.8f);
         }
         else
         {
             this.btgoXpos = Mathf.Lerp(this.btgoXpos, 1000, Time.deltaTime * 1);
-            this.btgo.pixelInset = new Rect(this.btgoXpos, Screen.height / 2 / (0 - 1.1f), 310, 179.8f);
+            this.btgo.pixelInset = new Rect(this.btgoXpos, Screen.height / 2 / -1.1f, 310, 179.8f);
         }
     }
 
