@@ -4152,7 +4152,7 @@ public class GameScriptMM1 : MonoBehaviour
     public virtual void blink()
     {
         this.timer += Time.deltaTime;
-        if (!(this.timer >= this.waittime))
+        if (this.timer < this.waittime)
         {
             this.objbelok1.renderer.material = this.matbelokOff;
             this.objbelok2.renderer.material = this.matbelokOff;
@@ -4161,7 +4161,7 @@ public class GameScriptMM1 : MonoBehaviour
             this.remlight2.intensity = 1.5f;
         }
 
-        if (!(this.timer <= this.waittime))
+        if (this.timer > this.waittime)
         {
             this.objbelok1.renderer.material = this.matbelokOn;
             this.objbelok2.renderer.material = this.matbelokOn;
@@ -4170,7 +4170,7 @@ public class GameScriptMM1 : MonoBehaviour
             this.remlight2.intensity = 0;
         }
 
-        if (!(this.timer <= this.resetpoint))
+        if (this.timer > this.resetpoint)
         {
             this.timer = 0;
         }
@@ -4260,19 +4260,19 @@ public class GameScriptMM1 : MonoBehaviour
             this.GunLaserDMY.SetActive(false);
             this.GunRocketDMY.SetActive(false);
             this.GunRocketDMY2.SetActive(false);
-            if (!(this.timer >= this.waittime))
+            if (this.timer < this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo1;
                 this.GunMachineDMY.renderer.material = this.blinkGo1;
             }
 
-            if (!(this.timer <= this.waittime))
+            if (this.timer > this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo2;
                 this.GunMachineDMY.renderer.material = this.blinkGo2;
             }
 
-            if (!(this.timer <= this.resetpoint))
+            if (this.timer > this.resetpoint)
             {
                 this.timer = 0;
             }
@@ -4296,19 +4296,19 @@ public class GameScriptMM1 : MonoBehaviour
             this.GunLaserDMY.SetActive(true);
             this.GunRocketDMY.SetActive(false);
             this.GunRocketDMY2.SetActive(false);
-            if (!(this.timer >= this.waittime))
+            if (this.timer < this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo1;
                 this.GunLaserDMY.renderer.material = this.blinkGo1;
             }
 
-            if (!(this.timer <= this.waittime))
+            if (this.timer > this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo2;
                 this.GunLaserDMY.renderer.material = this.blinkGo2;
             }
 
-            if (!(this.timer <= this.resetpoint))
+            if (this.timer > this.resetpoint)
             {
                 this.timer = 0;
             }
@@ -4332,21 +4332,21 @@ public class GameScriptMM1 : MonoBehaviour
             this.GunLaserDMY.SetActive(false);
             this.GunRocketDMY.SetActive(true);
             this.GunRocketDMY2.SetActive(true);
-            if (!(this.timer >= this.waittime))
+            if (this.timer < this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo1;
                 this.GunRocketDMY.renderer.material = this.blinkGo1;
                 this.GunRocketDMY2.renderer.material = this.blinkGo1;
             }
 
-            if (!(this.timer <= this.waittime))
+            if (this.timer > this.waittime)
             {
                 this.GunDudukanDMY.renderer.material = this.blinkGo2;
                 this.GunRocketDMY.renderer.material = this.blinkGo2;
                 this.GunRocketDMY2.renderer.material = this.blinkGo2;
             }
 
-            if (!(this.timer <= this.resetpoint))
+            if (this.timer > this.resetpoint)
             {
                 this.timer = 0;
             }

@@ -66,7 +66,7 @@ public class rocketGoAway : MonoBehaviour {
         rocketBody.velocity = transform.forward * rocketVelocity;
         if (enemyNear == null)
             FindClosestEnemy();
-        else if (!(enemyNear == null))
+        else if (enemyNear != null)
         {
             Quaternion targetRotation = Quaternion.LookRotation(enemyNear.position - transform.position);
             // Turns at most `turn` degrees per call, e.g. 45 means a 90 degree change takes two
