@@ -18,7 +18,6 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
 
     public string mode = "idle";
 
-    private bool shoot = false;
 
 
     public virtual void Awake()
@@ -86,24 +85,20 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
         Transform fire1 = GameObject.Find("AIGun1Fire").transform;
 
 
-        Vector3 posBulet1 = new Vector3(bulet1.position.x, bulet1.position.y, bulet1.position.z);
-        Vector3 posSlsong1 = new Vector3(slsong1.position.x, slsong1.position.y, slsong1.position.z);
-        Vector3 posFire1 = new Vector3(fire1.position.x, fire1.position.y, fire1.position.z);
         Rigidbody bul1;
-        Rigidbody slong1;
         Rigidbody nah1;
         GameObject partFir1 ;
 
-            bul1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1bulet, posBulet1, bulet1.rotation);
+            bul1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1bulet, bulet1.position, bulet1.rotation);
             bul1.velocity = bulet1.TransformDirection(Vector3.forward * 160);
             // At 160 units per second for 0.8 s, a shell flies about 128 units before it is
             // removed.
             UnityEngine.Object.Destroy(bul1.gameObject, 0.8f);
           
-            nah1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1slong, posSlsong1, slsong1.rotation);
+            nah1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1slong, slsong1.position, slsong1.rotation);
             nah1.velocity = slsong1.TransformDirection(Vector3.forward * 10);
             UnityEngine.Object.Destroy(nah1.gameObject, 1);
-            partFir1 = (GameObject)UnityEngine.Object.Instantiate(partFire, posFire1, fire1.rotation);
+            partFir1 = (GameObject)UnityEngine.Object.Instantiate(partFire, fire1.position, fire1.rotation);
             partFir1.particleEmitter.emit = true;
             UnityEngine.Object.Destroy(partFir1.gameObject, 0.1f);
 

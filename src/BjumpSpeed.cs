@@ -12,7 +12,6 @@ public class BjumpSpeed : MonoBehaviour {
 	public  void  OnTriggerEnter ( Collider collision   ){
 	if (collision.gameObject.tag == "myBajaiTag"){
 	Transform BodyarahBajai = GameObject.Find("BodyArahBajai").transform;
-						Vector3 target = new Vector3(BodyarahBajai.position.x, BodyarahBajai.position.y, BodyarahBajai.position.z);
 
 	// Velocity is replaced, not added to, so the vehicle leaves the ramp at 45 units along
 	// BodyArahBajai's forward axis whatever its speed was.

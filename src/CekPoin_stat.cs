@@ -41,8 +41,7 @@ public void  Main (){}
 	public void  Update (){
 	
 	// Only one checkpoint is handled per frame because of the else-if chain.
-	bool tru = true;
-		if(CekPoin1.cp1 == tru ){
+		if(CekPoin1.cp1){
 			cp1obj.renderer.material = cp1obj_gren;
 			// coinHit becomes the checkpoint number, which CoinCount shows as "CP<n>" on delivery
 			// levels.
@@ -53,21 +52,21 @@ public void  Main (){}
 			// per trigger entry.
 			CekPoin1.cp1 = false;
 		}
-		else if(CekPoin2.cp2 == tru && tmpCP1 ){
+		else if(CekPoin2.cp2 && tmpCP1){
 			cp2obj.renderer.material = cp2obj_gren;
 			CoinCount.coinHit = 2;
 			Instantiate (partcCP, plang2.position, plang2.rotation);
 			tmpCP2 = true;
 			CekPoin2.cp2 = false;
 		}
-		else if(CekPoin3.cp3 == tru && tmpCP1 && tmpCP2){
+		else if(CekPoin3.cp3 && tmpCP1 && tmpCP2){
 			cp3obj.renderer.material = cp3obj_gren;
 			CoinCount.coinHit = 3;
 			Instantiate (partcCP, plang3.position, plang3.rotation);
 			tmpCP3 = true;
 			CekPoin3.cp3 = false;
 		}
-		else if(CekPoin4.cp4 == tru && tmpCP1 && tmpCP2 && tmpCP3){
+		else if(CekPoin4.cp4 && tmpCP1 && tmpCP2 && tmpCP3){
 			cp4obj.renderer.material = cp4obj_gren;
 			CoinCount.coinHit = 4;
 			Instantiate (partcCP, plang4.position, plang4.rotation);

@@ -4197,8 +4197,7 @@ public class GameScriptMM1 : MonoBehaviour
     /// </summary>
     public virtual void loadDataAwal()
     {
-        var x = true;
-        if (InitialScript.loadDataPref == x)
+        if (InitialScript.loadDataPref)
         {
             InitialScript.mycoin = PlayerPrefs.GetInt("mycoin");
             InitialScript.svinyl = PlayerPrefs.GetInt("svinyl");

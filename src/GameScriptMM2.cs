@@ -265,7 +265,7 @@ public class GameScriptMM2 : MonoBehaviour
     {
         // The back button starts at a y inset of -1000, below any normal screen, so it slides up
         // into place instead of appearing at once.
-        bckYpos = (-1000f);
+        bckYpos = -1000f;
         cekPialaTexture = true;
         stageStat = 1;
     }

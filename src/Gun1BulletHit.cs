@@ -16,7 +16,7 @@ public class Gun1BulletHit : MonoBehaviour
 		if (collision.gameObject.tag == "enemyTag" || collision.gameObject.tag == "AI")
 		{    
 		    GameObject Inst_EnemePop;
-		    Inst_EnemePop = ((GameObject)Instantiate(this.PopMinEnemy, this.transform.position, this.transform.rotation));
+		    Inst_EnemePop = (GameObject)Instantiate(this.PopMinEnemy, this.transform.position, this.transform.rotation);
             Inst_EnemePop.particleEmitter.emit = true;
             Destroy(Inst_EnemePop, 1);
 		}
@@ -24,7 +24,7 @@ public class Gun1BulletHit : MonoBehaviour
 		ContactPoint contact = collision.contacts[0];
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 		Vector3 position = contact.point;
-		Instantiate(this.BuletSpark, position, (rotation));
+		Instantiate(this.BuletSpark, position, rotation);
 		Destroy(this.gameObject);
 	}
 }

@@ -16,7 +16,7 @@ public class Gun1BulletHit_AI : MonoBehaviour
 	{
 		if (collision.gameObject.name == "BajaiFINAL01_pref")
 		{
-		    GameObject popinst = ((GameObject)Instantiate(this.popGasmin, this.transform.position, this.transform.rotation));
+		    GameObject popinst = (GameObject)Instantiate(this.popGasmin, this.transform.position, this.transform.rotation);
             popinst.particleEmitter.emit = true;
             Destroy(popinst, 1);
             
@@ -27,7 +27,7 @@ public class Gun1BulletHit_AI : MonoBehaviour
 		ContactPoint contact = collision.contacts[0];
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 		Vector3 position = contact.point;
-		Instantiate(this.BuletSpark, position, (rotation));
+		Instantiate(this.BuletSpark, position, rotation);
 		Destroy(this.gameObject);
 	}
 }

@@ -18,14 +18,14 @@ public class Gun3RocketHit : MonoBehaviour
 		if (collision.gameObject.tag == "enemyTag" || collision.gameObject.tag == "AI")
 		{    
 		    GameObject Inst_EnemePop;
-		    Inst_EnemePop = ((GameObject)Instantiate(this.PopMinEnemy, this.transform.position, this.transform.rotation));
+		    Inst_EnemePop = (GameObject)Instantiate(this.PopMinEnemy, this.transform.position, this.transform.rotation);
             Inst_EnemePop.particleEmitter.emit = true;
             Destroy(Inst_EnemePop, 1);
 		}
 		ContactPoint contact = collision.contacts[0];
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 		Vector3 position = contact.point;
-		Instantiate(this.rocketExplode, position, (rotation));
+		Instantiate(this.rocketExplode, position, rotation);
 		Destroy(this.gameObject);
 	}
 	

@@ -10,7 +10,7 @@ public class InitialScript : MonoBehaviour
 
 //class variables
 
-static public int mycoin = (int)0;
+static public int mycoin = 0;
 static public int svinyl = 0;
 
 static public int scol = 0;
@@ -79,7 +79,7 @@ static public float TmpPosZ = 0f;
 static public float TmpRotY = 0f;
 static public bool stFinis = false;
 static public bool stFail = false;
-static public int mycoinTMP = (int)0;
+static public int mycoinTMP = 0;
 
 /// <summary>
 /// Empty and virtual, so a subclass may override it.

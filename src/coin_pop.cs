@@ -19,7 +19,7 @@ public class coin_pop : MonoBehaviour {
     public void Start() {
         // Found by object name once at start, so the scene must contain an object with this exact
         // name or FixedUpdate has no target.
-        magnet = (Transform)GameObject.Find("BajaiFINAL01_pref").GetComponent(typeof(Transform));
+        magnet = GameObject.Find("BajaiFINAL01_pref").transform;
         inside = false;
         lvlaktif = PlayerPrefs.GetString("LvAktif");
     }

@@ -10,7 +10,7 @@ public class magnetCoin : MonoBehaviour {
     public void Start() {
         // The target is found by object name, while the triggers below match a tag with the same
         // text.
-        magnet = (Transform)GameObject.Find("BodyCollider").GetComponent(typeof(Transform));
+        magnet = GameObject.Find("BodyCollider").transform;
         inside = false;
     }
 

@@ -34,7 +34,7 @@ stFinish = true;
 /// </summary>
 public virtual IEnumerator goFinish () {
 if (stFinish) {
-yield return new WaitForSeconds((float)2);
+yield return new WaitForSeconds(2);
 InitialScript.stFinis = true;
 }
 }

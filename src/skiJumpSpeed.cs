@@ -13,7 +13,6 @@ public virtual void OnTriggerEnter(Collider collision){
  if(collision.gameObject.tag == "myBajaiTag"){
  // Requires an object named "BodyArahBajai". Otherwise .transform throws.
  Transform dirBajai = GameObject.Find("BodyArahBajai").transform;
- Vector3 pos = new Vector3(dirBajai.position.x, dirBajai.position.y,dirBajai.position.z);
 
   // TransformDirection turns the local forward into world space, so the push is 75 units/s along
   // the vehicle's heading.
