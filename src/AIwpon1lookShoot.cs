@@ -105,8 +105,4 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
             
         
     }
-
-    public virtual void Main()
-    {
-    }
 }

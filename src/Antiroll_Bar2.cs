@@ -32,7 +32,4 @@ public class Antiroll_Bar2 : UnityEngine.MonoBehaviour
         if (groundedR)
             rigidbody.AddForceAtPosition(WheelR.transform.up * antiRollForce, WheelR.transform.position);
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 [System.Serializable]
 public class BjaiJump : MonoBehaviour {
-public void  Main (){}
 		public GameObject goObjek1;
 		public GameObject goObjek2;
 		public GameObject goObjek3;

@@ -7,7 +7,6 @@ public class BjumpSpeed : MonoBehaviour {
 	public  GameObject drawLine2;
 	public  Rigidbody bajai;
 	
-	public  void  Main (){}
 	
 	public  void  OnTriggerEnter ( Collider collision   ){
 	if (collision.gameObject.tag == "myBajaiTag"){

@@ -6,7 +6,6 @@ public class BjumpStat : MonoBehaviour {
 	public GameObject lingMat;
 	public Material matGren;
 		
-	public void  Main (){}
 	
 	public void  OnTriggerEnter ( Collider collision ){
 		// The hit flag makes each target count once, so driving through it again cannot raise

@@ -7,7 +7,6 @@ public class Box_destroyz : MonoBehaviour {
 	
 	public int healthBox = 30;
 	
-	public void  Main (){}
 
 
 /// <summary>

@@ -29,8 +29,4 @@ public class BrakeZone : UnityEngine.MonoBehaviour
         AICar.GetComponent<AICar_Script>().EngineTorque = 600;
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -28,8 +28,4 @@ public class BrakeZone2 : UnityEngine.MonoBehaviour
         // Full engine torque (600) comes back as the car leaves the zone.
         AICar.GetComponent<AICar_Script>().EngineTorque = 600;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -5,7 +5,6 @@ public class CekPoin3 : MonoBehaviour {
 		static public bool cp3;
 	
 
-	public void  Main (){}
 		public void  Start (){
 		// Static flag, so it must be reset at level start or a checkpoint from a previous run
 		// would still read as reached.

@@ -24,7 +24,6 @@ public class CekPoin_stat : MonoBehaviour {
 		public bool tmpCP1;
 		public bool tmpCP2;
 		public bool tmpCP3;
-public void  Main (){}
 
 	public void  Start (){
 	tmpCP1 = false;

@@ -24,7 +24,6 @@ public class CoinCount : MonoBehaviour {
 		public float resetpoint;
 		
 		
-		public void  Main (){}
 		public void  Start (){
 		
 		lvlaktif = PlayerPrefs.GetString("LvAktif");

@@ -3,7 +3,6 @@ using UnityEngine;
 public class DeliveryGasDestroy : MonoBehaviour {
 	public GameObject expodeGasPop;
 	bool lost;
-public void  Main (){}
 
 
 public void  OnCollisionEnter (Collision hit ){

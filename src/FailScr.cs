@@ -1,7 +1,6 @@
 using UnityEngine;
 [System.Serializable]
 public class FailScr : MonoBehaviour {
-public void  Main (){}
 
 	
 	public void  OnCollisionEnter ( Collision hit  ){

@@ -81,8 +81,4 @@ static public bool stFinis = false;
 static public bool stFail = false;
 static public int mycoinTMP = 0;
 
-/// <summary>
-/// Empty and virtual, so a subclass may override it.
-/// </summary>
-public virtual void  Main (){}
 }

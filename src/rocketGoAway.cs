@@ -94,7 +94,4 @@ public class rocketGoAway : MonoBehaviour {
 		}
 		
 	}
-	public virtual void Main(){
-		
-	}
 }
