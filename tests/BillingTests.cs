@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13 (coin packs through the store's billing) and job 14 (the level's reward hint).</summary>
+/// <summary>The coin packs through the store's billing, and the level's reward hint.</summary>
 public class BillingTests : GameTest
 {
     static GameScriptMM1 GarageWithPopup()

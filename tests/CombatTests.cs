@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 21 to 25: weapons, projectiles, destructibles, the enemy turret, the AI car's brake
+/// <summary>Weapons, projectiles, destructibles, the enemy turret, the AI car's brake
 /// zones and the wheels; hits and triggers delivered as the engine's physics would.</summary>
 public class CombatTests : GameTest
 {
@@ -10,7 +10,7 @@ public class CombatTests : GameTest
         return Vector3.Angle(from.forward, target - from.position);
     }
 
-    // Job 21
+    // Player weapons and projectiles
     [Fact]
     public void TurretTurnsTowardTheNearestTargetInRange()
     {
@@ -93,7 +93,7 @@ public class CombatTests : GameTest
         Assert.True(rocket == null);
     }
 
-    // Job 22
+    // Destructible boxes and chairs
     [Theory]
     [InlineData("bulletTag", 6)]
     [InlineData("leserTag", 2)]
@@ -154,7 +154,7 @@ public class CombatTests : GameTest
         return hits;
     }
 
-    // Job 23
+    // Enemy turret
     [Fact]
     public void EnemyTurretFiresEveryTwoAndAHalfSecondsWhileTheVehicleIsInRange()
     {
@@ -203,7 +203,7 @@ public class CombatTests : GameTest
         Assert.True(shell == null);
     }
 
-    // Job 24
+    // AI car brake zones
     [Theory]
     [InlineData("BrakeZone")]
     [InlineData("BrakeZone2")]
@@ -220,7 +220,7 @@ public class CombatTests : GameTest
         Assert.Equal(600f, car.EngineTorque);
     }
 
-    // Job 25
+    // Vehicle wheels
     [Fact]
     public void WheelModelsFollowTheirCollidersAndSkidPastHalfSlip()
     {

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 8 in the garage (mmenu1), laid out as the example lays it out, tapped where
+/// <summary>The garage (mmenu1), laid out as the example lays it out, tapped where
 /// its buttons stand on screen.</summary>
 public class GarageTests : GameTest
 {
@@ -30,7 +30,7 @@ public class GarageTests : GameTest
         Assert.Equal("0", garage.rp_value.text);
     }
 
-    // Job 1
+    // Garage panels, vehicle and lights
     [Fact]
     public void PanelsSlideInFromTheirButtonsAndOutWithBack()
     {
@@ -89,7 +89,7 @@ public class GarageTests : GameTest
         Assert.False(garage.myBajai.useGravity);
     }
 
-    // Job 2
+    // Colour and vinyl
     [Fact]
     public void BuyingACoinColourAndVinylCommitsThem()
     {
@@ -141,7 +141,7 @@ public class GarageTests : GameTest
         Assert.Equal(0, InitialScript.scol);
     }
 
-    // Job 3
+    // Weapons
     [Fact]
     public void WeaponOneIsBoughtEquippedWithStarterRoundsThenSellsRounds()
     {
@@ -195,7 +195,7 @@ public class GarageTests : GameTest
         Assert.False(garage.GunRocketDMY.activeSelf);
     }
 
-    // Job 4
+    // Tyres, brakes and engine
     [Theory]
     [InlineData("wtire", 800, 1100)]
     [InlineData("wbrek", 700, 1000)]
@@ -252,7 +252,7 @@ public class GarageTests : GameTest
         Assert.Equal(799, InitialScript.mycoin);
     }
 
-    // Job 5
+    // Options
     [Fact]
     public void OptionsOkCommitsSteeringAndSound()
     {
@@ -288,7 +288,7 @@ public class GarageTests : GameTest
         Assert.Equal(1, InitialScript.stmute);
     }
 
-    // Job 6
+    // Coins popup and rewards
     [Fact]
     public void CoinsPopupRewardsPayOnceAndOpenTheirPages()
     {
@@ -324,7 +324,7 @@ public class GarageTests : GameTest
         Assert.Equal(60, InitialScript.mycoin);
     }
 
-    // Job 7
+    // Save and load
     [Fact]
     public void QuitYesSavesEverythingAndQuits()
     {
@@ -382,7 +382,7 @@ public class GarageTests : GameTest
         Assert.Equal(42, InitialScript.mycoin);
     }
 
-    // Job 8
+    // Navigation
     [Fact]
     public void GoLoadsTheLevelSelectAndAchievementsSavesCoins()
     {

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 15 to 20 in laid-out levels: the vehicle, its wheels or the ground are delivered
+/// <summary>Laid-out levels: the vehicle, its wheels or the ground are delivered
 /// into the scripts' triggers and collisions as the engine's physics would.</summary>
 public class LevelTests : GameTest
 {
@@ -16,7 +16,7 @@ public class LevelTests : GameTest
         return Enumerable.Range(0, 60).Select(i => { Engine.Frame(Scenes.Step); return sign.renderer.material; }).ToArray();
     }
 
-    // Job 15
+    // Coin level
     [Fact]
     public void VehicleTouchingACoinPopsItForFiveCoins()
     {
@@ -94,7 +94,7 @@ public class LevelTests : GameTest
         Assert.Contains(Counter.blinkGo2, looks);
     }
 
-    // Job 16
+    // Delivery level
     [Fact]
     public void DeliveryCountsCheckpointsInOrderAndLosesGasOnTheGround()
     {
@@ -145,7 +145,7 @@ public class LevelTests : GameTest
         Assert.False(repositionWarn.repost);
     }
 
-    // Job 17
+    // Parking level
     [Fact]
     public void ParkedBayWithAllThreeWheelsTurnsGreenAndCountsOnce()
     {
@@ -180,7 +180,7 @@ public class LevelTests : GameTest
         Assert.Equal("0 / 7", park.TxLabel.text);
     }
 
-    // Job 18
+    // Ski jump
     [Theory]
     [InlineData("skiJumpSpeed", 75, 5)]
     [InlineData("skiJumpSpeedRed", 145, 7)]
@@ -231,7 +231,7 @@ public class LevelTests : GameTest
         Assert.Contains(jump.blinkGo2, looks);
     }
 
-    // Job 19
+    // Big jump
     [Fact]
     public void BigJumpRampTargetsAndFail()
     {
@@ -260,7 +260,7 @@ public class LevelTests : GameTest
         Assert.False(Find<BjumpSpeed>("BjumpSpeed").drawLine2.activeSelf);
     }
 
-    // Job 20
+    // Reposition warning
     [Fact]
     public void RepositionWarningShowsTwoSecondsAfterAWheelEntersAndHidesWhenClear()
     {

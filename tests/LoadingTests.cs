@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11 and 12: the loading screen (scLoading) and the AR screen (scLoadingAR).</summary>
+/// <summary>The loading screen (scLoading) and the AR screen (scLoadingAR).</summary>
 public class LoadingTests : GameTest
 {
     [Theory]

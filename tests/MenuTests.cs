@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6, 8, 9 and 10 in the level select (mmenu2) and the achievements (mmenu3achiv).</summary>
+/// <summary>The level select (mmenu2) and the achievements (mmenu3achiv).</summary>
 public class MenuTests : GameTest
 {
     static GameScriptMM2 LevelSelect()
@@ -19,7 +19,7 @@ public class MenuTests : GameTest
         return menu;
     }
 
-    // Job 9
+    // Level select
     [Fact]
     public void StageOneCoinModeSavesItsKeyAndLoadsTheLoadingScreen()
     {
@@ -133,7 +133,7 @@ public class MenuTests : GameTest
         Assert.Equal("scLoadingAR", Application.loadedLevelName);
     }
 
-    // Jobs 6 and 10
+    // Coins popup and rewards, achievements
     [Fact]
     public void LevelSelectCoinsPopupRewardsOnceAndShareFive()
     {
@@ -177,7 +177,7 @@ public class MenuTests : GameTest
         Assert.Equal(5f, menu.ico_in.transform.position.x);
     }
 
-    // Job 8
+    // Navigation
     [Fact]
     public void BackFromLevelSelectAndAchievementsLoadsTheGarage()
     {
