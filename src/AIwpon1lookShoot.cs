@@ -86,7 +86,7 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
 
 
         Rigidbody bul1;
-        Rigidbody nah1;
+        Rigidbody slong1;
         GameObject partFir1 ;
 
             bul1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1bulet, bulet1.position, bulet1.rotation);
@@ -95,9 +95,9 @@ public class AIwpon1lookShoot : UnityEngine.MonoBehaviour
             // removed.
             UnityEngine.Object.Destroy(bul1.gameObject, 0.8f);
           
-            nah1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1slong, slsong1.position, slsong1.rotation);
-            nah1.velocity = slsong1.TransformDirection(Vector3.forward * 10);
-            UnityEngine.Object.Destroy(nah1.gameObject, 1);
+            slong1 = (Rigidbody)UnityEngine.Object.Instantiate(gun1slong, slsong1.position, slsong1.rotation);
+            slong1.velocity = slsong1.TransformDirection(Vector3.forward * 10);
+            UnityEngine.Object.Destroy(slong1.gameObject, 1);
             partFir1 = (GameObject)UnityEngine.Object.Instantiate(partFire, fire1.position, fire1.rotation);
             partFir1.particleEmitter.emit = true;
             UnityEngine.Object.Destroy(partFir1.gameObject, 0.1f);

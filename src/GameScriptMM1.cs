@@ -427,7 +427,7 @@ public class GameScriptMM1 : MonoBehaviour
     public GUITexture ttlnclose;
     public Texture2D ttlnclose_nor;
     public Texture2D ttlnclose_hit;
-    float btquitYpos = -1000;
+    float btquitXpos = -1000;
     public GUITexture btquit;
     public Texture2D btquit_nor;
     public Texture2D btquit_hit;
@@ -4108,24 +4108,23 @@ public class GameScriptMM1 : MonoBehaviour
     }
 
     /// <summary>
-    /// Waits 3 s, then slides the quit button. On this branch the position is an X value despite
-    /// its name.
+    /// Waits 3 s, then slides the quit button.
     /// </summary>
     public virtual System.Collections.IEnumerator quitbtshow()
     {
         yield return new WaitForSeconds(3);
         if (this.stMenu3)
         {
-            this.btquitYpos =
-                Mathf.Lerp(this.btquitYpos, Screen.width / 2 / -0.89f, Time.deltaTime * 0.5f);
+            this.btquitXpos =
+                Mathf.Lerp(this.btquitXpos, Screen.width / 2 / -0.89f, Time.deltaTime * 0.5f);
             this.btquit.pixelInset =
-                new Rect(this.btquitYpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
+                new Rect(this.btquitXpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
         }
         else
         {
-            this.btquitYpos = Mathf.Lerp(this.btquitYpos, -1000, Time.deltaTime * 1);
+            this.btquitXpos = Mathf.Lerp(this.btquitXpos, -1000, Time.deltaTime * 1);
             this.btquit.pixelInset =
-                new Rect(this.btquitYpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
+                new Rect(this.btquitXpos, Screen.height / 2 / -1.1f, 177.8f, 74.9f);
         }
     }
 

@@ -46,11 +46,11 @@ public class coin_pop : MonoBehaviour {
 		stMagnet = InitialScript.stmagnet;
 		
         if(inside && stMagnet == 1) {
-            Vector3 positionA = magnet.position - transform.position;
+            Vector3 position = magnet.position - transform.position;
             // Falloff is 1 at the car and 0 at radius distance; e.g. radius 5 and distance 2 give
             // 0.6.
-            float positionB = (radius - positionA.magnitude) / radius;
-            rigidbody.AddForce(force * positionA * positionB);
+            float power = (radius - position.magnitude) / radius;
+            rigidbody.AddForce(force * position * power);
         }
 		
     }
